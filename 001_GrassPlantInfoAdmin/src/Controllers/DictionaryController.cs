@@ -1,0 +1,69 @@
+using GrassPlantInfo.Admin.Common;
+using GrassPlantInfo.Admin.Filter;
+using GrassPlantInfo.Contract.DTO.Admin;
+using GrassPlantInfo.Service;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace GrassPlantInfo.Admin.Controllers
+{
+    public class DictionaryController : BaseController
+    {
+        [AccountFilter]
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        public JArray GetTypes()
+        {
+            var types = DictionaryTypeService.GetTypes();
+            var r = new JArray(types.Select(
+                         o => new JObject {
+                        new JProperty("id" , o.Id) ,
+                        new JProperty("text" ,o.Text) ,
+                        new JProperty("state" ,o.State),
+                        new JProperty("checked" ,o.Checked)
+                }));
+            return r;
+        }
+
+        public JObject GetTree()
+        {
+            var goodtypes = DictionaryService.GetAll(-1);
+            var r = new JObject {
+                    new JProperty("total", goodtypes.Count()),
+                    new JProperty("rows",new JArray(goodtypes.Select(
+                         o => new JObject {
+                        new JProperty("id" , o.Id) ,
+                        new JProperty("name" , o.Name),
+                        new JProperty("_parentId" , o.PId) ,
+                        new JProperty("value" , o.Value)
+                }))
+            )};
+            return r;
+        }
+
+        public JObject GetAll()
+        {
+            var results = DictionaryService.GetAll(-1);
+            var r = new JObject {
+                    new JProperty("total", results.Count()),
+                    new JProperty("rows",new JArray(results.Select(
+                         o => new JObject
+                         {
+                            new JProperty("id" , o.Id) ,
+                            new JProperty("name" , o.Name),
+                            new JProperty("_parentId" , o.PId) ,
+                            new JProperty("value" , o.Value)
+                         }
+                     ))
+            )};
+            return r;
+        }
+
+    }
+}

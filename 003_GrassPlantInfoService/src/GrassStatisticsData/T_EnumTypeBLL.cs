@@ -1,0 +1,14 @@
+using GrassPlantInfo.DAL.GrassStatisticsData;
+using GrassPlantInfo.Entity;
+using GrassPlantInfo.Success;
+
+
+namespace GrassPlantInfo.Service.GrassStatisticsData
+{
+    /// <summary>
+    /// T_EnumType
+    /// </summary>
+    public class T_EnumTypeBLL : BaseService<GrassPlantInfo.DAL.GrassStatisticsData.T_EnumTypeDAL, T_EnumType, int>
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace GrassPlantInfo.Contract.Enum
+{
+    /// <summary>
+    /// 枚举-图片类型
+    /// </summary>
+    public enum EnumImgType
+    {
+        /// <summary>
+        /// 植物学
+        /// </summary>
+        PLANT=1,
+        /// <summary>
+        /// 其他植被
+        /// </summary>
+        BIO=2
+    }
+}

@@ -1,0 +1,25 @@
+namespace GrassPlantInfo.Contract.Enum
+{
+    /// <summary>
+    /// 枚举-常用操作状态
+    /// </summary>
+    public enum EnumOperation
+    {
+        /// <summary>
+        ///  增加
+        /// </summary>
+        ADD=1,
+        /// <summary>
+        ///  编辑
+        /// </summary>
+        EDIT=2,
+        /// <summary>
+        ///  删除
+        /// </summary>
+        DEL=3,
+        /// <summary>
+        ///  详细
+        /// </summary>
+        DETAIL=4
+    }
+}

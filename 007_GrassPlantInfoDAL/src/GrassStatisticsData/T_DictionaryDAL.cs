@@ -1,0 +1,69 @@
+using GrassPlantInfo.DAL.SQLString;
+using GrassPlantInfo.DataAccess;
+using GrassPlantInfo.Entity;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+namespace GrassPlantInfo.DAL.GrassStatisticsData
+{
+    public class T_DictionaryDAL : BaseDAL<T_Dictionary, int>
+    {
+        /// <summary>
+        /// The dictionary type to filter on; set it before calling LoadChildsPrairieType.
+        /// </summary>
+        public int eType { get; set; }
+        protected override BaseSQL GetSqlForModel { get { return new T_DictionarySQL(); } }
+
+        /// <summary>
+        /// Returns the direct children of pid as closed nodes; leaf children that have county data
+        /// become open and carry Area. Returns null when pid has no children.
+        /// </summary>
+        public List<TreeNode> LoadChildsPrairieType(int pid, int? mainId)
+        {
+            List<TreeNode> treeNodes = null;
+            List<T_Dictionary> tDictionaries = null;
+            using (var db = GetDapper)
+            {
+                var sql1 = @"SELECT [Id]
+                                ,[Name]
+                                ,[IsLeafNode]
+                            FROM [GrassPlantInfo].[dbo].[T_Dictionary] where [TypeId]=@TypeId AND [Pid]=@Pid";
+                tDictionaries = db.Query<T_Dictionary>(sql1, new { TypeId = eType, Pid = pid }).ToList();
+            }
+
+            if (tDictionaries != null && tDictionaries.Count() > 0)
+            {
+                treeNodes = tDictionaries.Select(t => new TreeNode()
+                {
+                    Id = t.Id,
+                    NodeText = t.Name,
+                    state = "closed"
+                }).ToList();
+
+                // mainId.Value throws if mainId is null and any child is a leaf.
+                var ids = tDictionaries.Where(i => i.IsLeafNode == true).Select(i2 => i2.Id).ToArray();
+                if (ids.Length > 0)
+                {
+                    var prairieTypeDAL = new T_PrairieTypeDAL();
+                    var listPrairieType = prairieTypeDAL.GetListByIds(ids, mainId.Value);
+                    if (listPrairieType.Count > 0)
+                    {
+                        foreach (var item in listPrairieType)
+                        {
+                            // Node lookup assumes each EnumId matches a child of pid, which holds
+                            // because GetListByIds filtered on those ids.
+                            var node = treeNodes.FirstOrDefault(i => i.Id == item.EnumId);
+                            node.Area = item.Area;
+                            node.ItemId = item.Id;
+                            node.state = "open";
+                            node._parentId = pid;
+                        }
+                    }
+                }
+            }
+
+            return treeNodes;
+        }
+
+    }
+}

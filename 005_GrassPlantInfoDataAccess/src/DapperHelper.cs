@@ -220,7 +220,7 @@ namespace GrassPlantInfo.DataAccess
         /// <param name="param">传入参数（必须为实体或者实体集合）</param>
         /// <param name="sql">sql语句（必须是select语句）</param>
         /// <returns>数据集合</returns>
-        public IEnumerable<T> Query<T>(string sql, object param)
+        public IEnumerable<T> Query<T>(string sql, object param = null)
         {
             IEnumerable<T> result = null;
             if (!string.IsNullOrEmpty(sql))
@@ -259,7 +259,7 @@ namespace GrassPlantInfo.DataAccess
         /// <summary>
         /// 查询单个值
         /// </summary>
-        public T FirstOrDefault<T>(string sql, object param)
+        public T FirstOrDefault<T>(string sql, object param = null)
         {
             T result;
             result = default(T);

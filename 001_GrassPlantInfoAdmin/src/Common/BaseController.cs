@@ -1,6 +1,5 @@
 using System.Web;
 using System.Web.Mvc;
-using GrassPlantInfo.Entity.Admin;
 using GrassPlantInfo.Contract.DTO.Admin;
 namespace GrassPlantInfo.Admin.Common
 {

@@ -16,7 +16,6 @@ using GrassPlantInfo.Contract;
 using GrassPlantInfo.Model;
 using GrassPlantInfo.Admin.Filter;
 using System.IO;
-using GrassPlantInfo.CommonTools.Utils;
 
 namespace GrassPlantInfo.Admin.Controllers
 {

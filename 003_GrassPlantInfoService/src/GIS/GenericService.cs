@@ -1,4 +1,4 @@
-using ZALRIZA.WebGIS.ArcGISServer;
+using ZY.WebGIS.ArcGISServer;
 using GrassPlantInfo.DAL.GIS;
 
 namespace GrassPlantInfo.Service.GIS

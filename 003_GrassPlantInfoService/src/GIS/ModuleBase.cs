@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ZALRIZA.WebGIS.ArcGISServer;
+using ZY.WebGIS.ArcGISServer;
 using GrassPlantInfo.DAL.GIS;
 
 namespace GrassPlantInfo.Service.GIS

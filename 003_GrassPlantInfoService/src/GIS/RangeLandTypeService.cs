@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using GrassPlantInfo.DAL.GIS;
 using GrassPlantInfo.Contract.DTO.GIS;
 using GrassPlantInfo.Contract.DTO.GIS.Query;
-using ZALRIZA.WebGIS.ArcGISServer;
+using ZY.WebGIS.ArcGISServer;
 
 namespace GrassPlantInfo.Service.GIS
 {

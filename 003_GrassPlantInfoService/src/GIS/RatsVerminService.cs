@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GrassPlantInfo.DAL.GIS;
-using ZALRIZA.WebGIS.ArcGISServer;
+using ZY.WebGIS.ArcGISServer;
 
 namespace GrassPlantInfo.Service.GIS
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GrassPlantInfo.DAL.GIS;
-using ZALRIZA.WebGIS.ArcGISServer;
+using ZY.WebGIS.ArcGISServer;
 using GrassPlantInfo.Contract.DTO.GIS.Query;
 using GrassPlantInfo.Contract.DTO.GIS;
 

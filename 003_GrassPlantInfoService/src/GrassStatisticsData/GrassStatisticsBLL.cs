@@ -1,6 +1,5 @@
 using GrassPlantInfo.DAL.GrassStatisticsData;
 using GrassPlantInfo.Entity;
-using GrassPlantInfo.Success;
 
 
 namespace GrassPlantInfo.Service.GrassStatisticsData

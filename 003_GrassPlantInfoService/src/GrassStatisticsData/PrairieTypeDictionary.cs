@@ -1,6 +1,5 @@
 using GrassPlantInfo.DAL.GrassStatisticsData;
 using GrassPlantInfo.Entity;
-using GrassPlantInfo.Success;
 using System.Collections.Generic;
 
 namespace GrassPlantInfo.Service.GrassStatisticsData

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GrassPlantInfo.DAL.GrassStatisticsData;
 using GrassPlantInfo.Entity;
-using GrassPlantInfo.Success;
 
 
 namespace GrassPlantInfo.Service.GrassStatisticsData

@@ -18,6 +18,15 @@ namespace GrassPlantInfo.Contract.Enum
         /// <summary>
         /// 大图
         /// </summary>
-        BIG = 3
+        BIG = 3,
+        /// <summary>
+        /// 上传时存的原文件、150x150 小图、1024x768 大图（植被与土壤图片）
+        /// </summary>
+        Small = ORIGINAL,
+        Preview = SMALL,
+        Origin = BIG,
+        OneThree = ORIGINAL,
+        OneSix = SMALL,
+        OneFour = BIG
     }
 }

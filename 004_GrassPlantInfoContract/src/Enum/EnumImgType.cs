@@ -14,6 +14,15 @@ namespace GrassPlantInfo.Contract.Enum
         /// <summary>
         /// 其他植被
         /// </summary>
-        BIO=2
+        BIO=2,
+        /// <summary>
+        /// 植物图片（同 PLANT）
+        /// </summary>
+        PlantModel = PLANT,
+        植物 = PLANT,
+        /// <summary>
+        /// 有害生物图片（同 BIO）
+        /// </summary>
+        有害生物 = BIO
     }
 }

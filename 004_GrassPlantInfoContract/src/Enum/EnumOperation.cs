@@ -20,6 +20,14 @@ namespace GrassPlantInfo.Contract.Enum
         /// <summary>
         ///  详细
         /// </summary>
-        DETAIL=4
+        DETAIL=4,
+        Add = ADD, add = ADD, Create = ADD, 添加 = ADD,
+        Edit = EDIT, edit = EDIT, Modify = EDIT, Update = EDIT, 编辑 = EDIT,
+        Del = DEL, del = DEL, Delete = DEL,
+        Detail = DETAIL, Details = DETAIL, view = DETAIL, 详情 = DETAIL,
+        /// <summary>
+        ///  完成
+        /// </summary>
+        Finish = 5
     }
 }

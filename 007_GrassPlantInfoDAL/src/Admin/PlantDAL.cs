@@ -8,7 +8,7 @@ using GrassPlantInfo.Contract.DTO.Response;
 using GrassPlantInfo.DataAccess;
 using GrassPlantInfo.Entity;
 using GrassPlantInfo.Model;
-using ZALRIZA.WebGIS.ArcGISServer;
+using ZY.WebGIS.ArcGISServer;
 
 namespace GrassPlantInfo.DAL.Admin
 {

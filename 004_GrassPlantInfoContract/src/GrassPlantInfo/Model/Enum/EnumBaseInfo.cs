@@ -10,6 +10,10 @@ namespace GrassPlantInfo.Model.Enum
         /// <summary>
         /// 生态治理说明
         /// </summary>
-        Ecoeconomic = 200
+        Ecoeconomic = 200,
+        /// <summary>
+        /// 通用基本信息
+        /// </summary>
+        Common = 100
     }
 }

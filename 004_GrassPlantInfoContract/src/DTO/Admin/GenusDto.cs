@@ -1,0 +1,21 @@
+using System;
+
+namespace GrassPlantInfo.Contract.DTO.Admin
+{
+	/// <summary>
+	/// 有害生物属dto
+	/// </summary>
+	[Serializable]
+	public class GenusDto
+	{
+		public int GenusId { get; set; }
+		public string GenusName { get; set; }
+		public int OrderId { get; set; }
+		public string OrderName { get; set; }
+		public int FamilyId { get; set; }
+		public string FamilyName { get; set; }
+		public DateTime CreateTime { get; set; }
+		public DateTime UpdateTime { get; set; }
+		public bool IsDelete { get; set; }
+	}
+}

@@ -1,0 +1,62 @@
+#!/usr/bin/env bash
+# Starts the admin site at http://127.0.0.1:8080/ with what it needs from stubs/:
+# PostgreSQL and the SQL Server stand-in (schema loaded into an empty database), then the site
+# under fastcgi-mono-server4 behind nginx.   ./start.sh stop   stops the site and the stand-in.
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$PWD
+SITE=$ROOT/site
+RUN=/tmp/grassplantinfo
+mkdir -p $RUN
+
+stop_site() {
+    [ -f $RUN/nginx.pid ] && kill "$(cat $RUN/nginx.pid)" 2>/dev/null || true
+    pkill -f "fastcgi-mono-server4.exe.*127.0.0.1:9000" 2>/dev/null || true
+    rm -f $RUN/nginx.pid
+}
+
+if [ "${1:-}" = "stop" ]; then
+    stop_site
+    bash stubs/SqlServerStandIn/start.sh stop || true
+    exit 0
+fi
+
+# The database: PostgreSQL, the stand-in on 127.0.0.1:1433, and the schema script.
+bash stubs/SqlServerStandIn/start.sh
+bash stubs/SqlServerStandIn/load.sh 005_GrassPlantInfoDataAccess/sql/GrassPlantInfo.sql
+
+# The site: build, then lay out bin/, Views/, Scripts/, map/, Global.asax and Web.config.
+dotnet build 001_GrassPlantInfoAdmin/GrassPlantInfo.Admin.csproj -nologo -v q
+rm -rf "$SITE"; mkdir -p "$SITE/bin"
+cp -r 001_GrassPlantInfoAdmin/bin/Debug/net48/*.dll "$SITE/bin/"
+cp -r 001_GrassPlantInfoAdmin/Views 001_GrassPlantInfoAdmin/Scripts 001_GrassPlantInfoAdmin/Global.asax 001_GrassPlantInfoAdmin/Web.config "$SITE/"
+[ -d 001_GrassPlantInfoAdmin/map ] && cp -r 001_GrassPlantInfoAdmin/map "$SITE/"
+
+stop_site
+export MONO_IOMAP=all
+nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:9000 /printlog=false > $RUN/fastcgi.log 2>&1 &
+cat > $RUN/nginx.conf <<CONF
+pid $RUN/nginx.pid;
+error_log $RUN/nginx-error.log;
+events {}
+http {
+    access_log off;
+    client_max_body_size 20m;
+    server {
+        listen 127.0.0.1:8080;
+        root $SITE;
+        location / {
+            fastcgi_pass 127.0.0.1:9000;
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param PATH_INFO "";
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+        }
+    }
+}
+CONF
+nginx -c $RUN/nginx.conf
+for i in $(seq 1 60); do
+    curl -s -o /dev/null http://127.0.0.1:8080/ && break
+    sleep 1
+done
+echo "site: http://127.0.0.1:8080/ (stop: ./start.sh stop)"

@@ -5,13 +5,15 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
-SITE=$ROOT/site
-RUN=/tmp/grassplantinfo
+SITE=${SITE_DIR:-$ROOT/site}
+PORT=${SITE_PORT:-8080}
+FCGI=${FCGI_PORT:-9000}
+RUN=/tmp/grassplantinfo-$PORT
 mkdir -p $RUN
 
 stop_site() {
     [ -f $RUN/nginx.pid ] && kill "$(cat $RUN/nginx.pid)" 2>/dev/null || true
-    pkill -f "fastcgi-mono-server4.exe.*127.0.0.1:9000" 2>/dev/null || true
+    pkill -f "fastcgi-mono-server4.exe.*127.0.0.1:$FCGI" 2>/dev/null || true
     rm -f $RUN/nginx.pid
 }
 
@@ -21,9 +23,12 @@ if [ "${1:-}" = "stop" ]; then
     exit 0
 fi
 
-# The database: PostgreSQL, the stand-in on 127.0.0.1:1433, and the schema script.
-bash stubs/SqlServerStandIn/start.sh
-bash stubs/SqlServerStandIn/load.sh 005_GrassPlantInfoDataAccess/sql/GrassPlantInfo.sql
+# The database: PostgreSQL, the stand-in on 127.0.0.1:1433, and the schema script
+# (SKIP_DB=1 keeps a database that is already running).
+if [ "${SKIP_DB:-0}" != 1 ]; then
+    bash stubs/SqlServerStandIn/start.sh
+    bash stubs/SqlServerStandIn/load.sh 005_GrassPlantInfoDataAccess/sql/GrassPlantInfo.sql
+fi
 
 # The site: build, then lay out bin/, Views/, Scripts/, map/, Global.asax and Web.config.
 dotnet build 001_GrassPlantInfoAdmin/GrassPlantInfo.Admin.csproj -nologo -v q
@@ -34,7 +39,7 @@ cp -r 001_GrassPlantInfoAdmin/Views 001_GrassPlantInfoAdmin/Scripts 001_GrassPla
 
 stop_site
 export MONO_IOMAP=all
-nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:9000 /printlog=false > $RUN/fastcgi.log 2>&1 &
+nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI /printlog=false > $RUN/fastcgi.log 2>&1 &
 cat > $RUN/nginx.conf <<CONF
 pid $RUN/nginx.pid;
 error_log $RUN/nginx-error.log;
@@ -43,10 +48,10 @@ http {
     access_log off;
     client_max_body_size 20m;
     server {
-        listen 127.0.0.1:8080;
+        listen 127.0.0.1:$PORT;
         root $SITE;
         location / {
-            fastcgi_pass 127.0.0.1:9000;
+            fastcgi_pass 127.0.0.1:$FCGI;
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";
             fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
@@ -56,7 +61,7 @@ http {
 CONF
 nginx -c $RUN/nginx.conf
 for i in $(seq 1 60); do
-    curl -s -o /dev/null http://127.0.0.1:8080/ && break
+    curl -s -o /dev/null http://127.0.0.1:$PORT/ && break
     sleep 1
 done
-echo "site: http://127.0.0.1:8080/ (stop: ./start.sh stop)"
+echo "site: http://127.0.0.1:$PORT/ (stop: ./start.sh stop)"

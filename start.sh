@@ -19,7 +19,7 @@ stop_site() {
 
 if [ "${1:-}" = "stop" ]; then
     stop_site
-    bash stubs/SqlServerStandIn/start.sh stop || true
+    [ -f /tmp/sqlserver-standin.pid ] && kill "$(cat /tmp/sqlserver-standin.pid)" 2>/dev/null || true
     exit 0
 fi
 
@@ -27,7 +27,7 @@ fi
 # (SKIP_DB=1 keeps a database that is already running).
 if [ "${SKIP_DB:-0}" != 1 ]; then
     bash stubs/SqlServerStandIn/start.sh
-    bash stubs/SqlServerStandIn/load.sh 005_GrassPlantInfoDataAccess/sql/GrassPlantInfo.sql
+    dotnet stubs/SqlServerStandIn/bin/Release/net10.0/SqlServerStandIn.dll --load 005_GrassPlantInfoDataAccess/sql/GrassPlantInfo.sql
 fi
 
 # The site: build, then lay out bin/, Views/, Scripts/, map/, Global.asax and Web.config.
@@ -61,7 +61,7 @@ http {
 CONF
 nginx -c $RUN/nginx.conf
 for i in $(seq 1 60); do
-    curl -s -o /dev/null http://127.0.0.1:$PORT/ && break
+    curl -sf -o /dev/null http://127.0.0.1:$PORT/ && break
     sleep 1
 done
 echo "site: http://127.0.0.1:$PORT/ (stop: ./start.sh stop)"

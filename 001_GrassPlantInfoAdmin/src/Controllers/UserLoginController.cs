@@ -41,7 +41,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 {
                     loginmodle.RolesList = new List<RolesDto>();
                     RolesDto roleModel = RoleService.GetSingleByUserID(loginmodle.UserID);               
-                    if (roleModel != null)
+                    if (roleModel != null && roleModel.RoleID > 0)
                     {
 
                         roleModel.FunctionList = new List<FunctionDto>();

@@ -147,7 +147,7 @@ namespace GrassPlantInfo.Admin.Controllers
         {
             //当前菜单按钮显示设置
             var userModel = Session["Login_Times_Session"] as UserInfoDto;
-            if (userModel != null) ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, userModel.UserID);
+            if (userModel != null) ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, RoleService.GetSingleByUserID(userModel.UserID).RoleID);
             return View();
         }
 
@@ -273,7 +273,7 @@ namespace GrassPlantInfo.Admin.Controllers
         {
             //当前菜单按钮显示设置
             var userModel = Session["Login_Times_Session"] as UserInfoDto;
-            if (userModel != null) ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, userModel.UserID);
+            if (userModel != null) ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, RoleService.GetSingleByUserID(userModel.UserID).RoleID);
             return View();
         }
 
@@ -427,6 +427,7 @@ namespace GrassPlantInfo.Admin.Controllers
             return Json(BiohazardService.GetList(query));
         }
 
+        [ActionName("ValidateBioName")]
         public JsonResult ValidateName(BiohazardDto dto)
         {
             var result = new HttpResultModel();

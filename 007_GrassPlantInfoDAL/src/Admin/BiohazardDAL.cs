@@ -118,7 +118,7 @@ namespace GrassPlantInfo.DAL.Admin
                               ,[DistributionMap]
                               ,[FeaturePic]
                               ,a. [CreateTime]
-                              ,[UpdateTime]
+                              ,a.[UpdateTime]
                               ,a. [IsDelete]
                             from [dbo].[Biohazard] a
                             left join  Family b on a.FamilyId = b.FamilyId 
@@ -135,20 +135,18 @@ namespace GrassPlantInfo.DAL.Admin
 
             return model;
         }
-        /// <summary>
-        /// Only the name, timestamps and flag are inserted. The other columns get whatever defaults
-        /// the table gives them.
-        /// </summary>
         public bool Add(BiohazardDto dto)
         {
             bool bl = true;
             var sql = "INSERT INTO [dbo].[Biohazard]"
                       + "           ([BioName]        "
+                      + "           ,[OrderId],[FamilyId],[GenusId],[BioAlias],[BioLatinName],[Feature],[Habit],[Distribution],[DistributionMap],[FeaturePic]"
                       + "           ,[CreateTime]"
                       + "           ,[UpdateTime]"
                       + "           ,[IsDelete])"
                       + "     VALUES"
                       + "           (@BioName"
+                      + "           ,@OrderId,@FamilyId,@GenusId,@BioAlias,@BioLatinName,@Feature,@Habit,@Distribution,@DistributionMap,@FeaturePic"
                       + "           ,@CreateTime "
                       + "           ,@UpdateTime "
                       + "           ,@IsDelete)";
@@ -166,6 +164,8 @@ namespace GrassPlantInfo.DAL.Admin
             // original value through. Rows already marked deleted are left untouched.
             var sql = @"UPDATE [Biohazard]
                            SET [BioName] = @BioName
+                              ,[OrderId] = @OrderId,[FamilyId] = @FamilyId,[GenusId] = @GenusId,[BioAlias] = @BioAlias,[BioLatinName] = @BioLatinName
+                              ,[Feature] = @Feature,[Habit] = @Habit,[Distribution] = @Distribution,[DistributionMap] = @DistributionMap,[FeaturePic] = @FeaturePic
                               ,[CreateTime] = @CreateTime
                               ,[UpdateTime] = @UpdateTime
                               ,[IsDelete] = @IsDelete

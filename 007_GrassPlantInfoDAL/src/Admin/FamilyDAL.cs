@@ -144,15 +144,16 @@ namespace GrassPlantInfo.DAL.Admin
         public bool Add(FamilyDto dto)
         {
             var result = true;
-            // The insert does not set OrderId. CreateTime, UpdateTime and IsDelete all come from
-            // the caller's dto.
+            // CreateTime, UpdateTime and IsDelete all come from the caller's dto.
             string strSql = @"INSERT INTO [dbo].[Family]
                            ([FamilyName]        
+                           ,[OrderId]
                            ,[CreateTime]
                            ,[UpdateTime]
                            ,[IsDelete])
                      VALUES
                            (@FamilyName
+                           ,@OrderId
                            ,@CreateTime 
                            ,@UpdateTime 
                            ,@IsDelete)";

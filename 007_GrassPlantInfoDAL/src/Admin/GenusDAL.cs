@@ -152,15 +152,17 @@ namespace GrassPlantInfo.DAL.Admin
         public bool Add(GenusDto dto)
         {
             var result = true;
-            // Only the name and audit columns are inserted; OrderId and FamilyId are not set here,
-            // and GetList joins on them.
             string sbSQL = @"INSERT INTO [dbo].[Genus]
                            ([GenusName]        
+                           ,[OrderId]
+                           ,[FamilyId]
                            ,[CreateTime]
                            ,[UpdateTime]
                            ,[IsDelete])
                      VALUES
                            (@GenusName
+                           ,@OrderId
+                           ,@FamilyId
                            ,@CreateTime 
                            ,@UpdateTime 
                            ,@IsDelete)";

@@ -27,7 +27,7 @@ namespace GrassPlantInfo.DAL.Web
             // deleted is listed.
             sb.AppendFormat(@" select * from
                                  (select ROW_NUMBER() over(order by a.CreateTime desc) as Rid,
-                                    a.BioName
+                                    a.BioId, a.BioName
                                     ,isnull(a.BioAlias,'') as BioAlias
                                     ,isnull(b.FamilyName,'') as FamilyId
                                     ,isnull(c.GenusName,'') as GenusId,
@@ -61,10 +61,7 @@ namespace GrassPlantInfo.DAL.Web
        public Biohazard GetByID(int BioID) {
             StringBuilder sb = new StringBuilder();
             Biohazard Bio = new Biohazard();
-            sb.AppendFormat(@"select   a.FamilyName, a.FamilyFeature,  b.GeneraName,b.GeneraFeature, c.*
-                                                    from [dbo].[T_PlantFamily] a
-                                                    inner join  [dbo].[T_PlantGenera] b on a.FamilyID=b.FamilyID
-                                                    inner join T_Plant c on c.GeneraID = b.GeneraID where PlantID = @BioID ");
+            sb.AppendFormat(@"select * from [dbo].[Biohazard] where BioId = @BioID ");
 
             using (DataAccess.DapperHelper dapper = DBContext.GetDapper())
             {

@@ -7,7 +7,10 @@ using Web = GrassPlantInfo.Service.Web;
 
 namespace GrassPlantInfo.Tests
 {
-    /// <summary>The public site's queries (GrassPlantInfo.Service.Web), called directly against the database.</summary>
+    /// <summary>
+    /// The public site's queries (GrassPlantInfo.Service.Web), called directly against the database.
+    /// A missing ID gives an empty object (ID 0), as DapperHelper.FirstOrDefault makes it.
+    /// </summary>
     public class PublicSiteQueryTests
     {
         static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
@@ -58,8 +61,8 @@ namespace GrassPlantInfo.Tests
             Assert.Equal(tag + "_{0}.jpg", Web.BaseInfoService.GetBaseInfoWithImgByType().Single(x => x.BaseID == id).ImgName);
             Assert.DoesNotContain(Web.BaseInfoService.GetBaseInfoWithImgByType(), x => x.BaseID == eco);
             Assert.Equal("基" + tag, Web.BaseInfoService.GetSingleWithImgByID(id).Title);
-            Assert.Null(Web.BaseInfoService.GetSingleWithImgByID(eco));
-            Assert.Null(Web.BaseInfoService.GetSingleWithImgByID(-1));
+            Assert.Equal(0, Web.BaseInfoService.GetSingleWithImgByID(eco).BaseID);
+            Assert.Equal(0, Web.BaseInfoService.GetSingleWithImgByID(-1).BaseID);
         }
 
         [Fact]
@@ -75,7 +78,7 @@ namespace GrassPlantInfo.Tests
             var bio = Web.BiohazardService.GetBioByID(id);
             Assert.Equal(new[] { name, "特征" }, new[] { bio.BioName, bio.Feature });
             Assert.Equal(2, bio.ImgList.Count(i => i.ObjID == id && i.Type == 2));
-            Assert.Null(Web.BiohazardService.GetBioByID(-1));
+            Assert.Equal(0, Web.BiohazardService.GetBioByID(-1).BioId);
         }
 
         [Fact]
@@ -90,7 +93,7 @@ namespace GrassPlantInfo.Tests
             var plant = Web.PlantInfoService.GetByID(id);
             Assert.Equal(new[] { "草" + tag, "属" + tag }, new[] { plant.PlantName, plant.GeneraName });
             Assert.Equal(tag + "_{0}.jpg", plant.ImgList.Single().ImgName);
-            Assert.Null(Web.PlantInfoService.GetByID(-1));
+            Assert.Equal(0, Web.PlantInfoService.GetByID(-1).PlantID);
         }
 
         [Fact]

@@ -65,16 +65,12 @@ namespace GrassPlantInfo.Contract.DTO.GIS
             get { return _Year; }
             set { _Year = value; }
         }
-        /// <summary>
-        /// The property is spelled IsRangLand, without the "e". Any mapping by name must use this
-        /// exact spelling.
-        /// </summary>
         private int _IsRangLand;
 
         /// <summary>
         /// 设置/获取 是否草地
         /// </summary>
-        public int IsRangLand
+        public int IsRangeLand
         {
             get { return _IsRangLand; }
             set { _IsRangLand = value; }

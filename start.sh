@@ -39,7 +39,18 @@ cp -r 001_GrassPlantInfoAdmin/Views 001_GrassPlantInfoAdmin/Scripts 001_GrassPla
 
 stop_site
 export MONO_IOMAP=all
-nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI /printlog=false > $RUN/fastcgi.log 2>&1 &
+# Mono's OleDb stub (the Excel import's reader) throws from OleDbConnection's finalizer; the legacy
+# unhandled-exception policy keeps that from ending the site. Mono reads it from the host's own
+# .exe.config, so the host runs from $RUN with one.
+cp -L --remove-destination /usr/lib/mono/4.5/fastcgi-mono-server4.exe $RUN/
+cat > $RUN/fastcgi-mono-server4.exe.config <<CONF
+<?xml version="1.0" encoding="utf-8"?>
+<configuration>
+    <dllmap dll="fpm_helper" target="libfpm_helper.so"/>
+    <runtime><legacyUnhandledExceptionPolicy enabled="true" /></runtime>
+</configuration>
+CONF
+nohup mono $RUN/fastcgi-mono-server4.exe /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI /printlog=false > $RUN/fastcgi.log 2>&1 &
 cat > $RUN/nginx.conf <<CONF
 pid $RUN/nginx.pid;
 error_log $RUN/nginx-error.log;

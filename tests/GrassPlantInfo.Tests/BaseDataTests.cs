@@ -51,7 +51,8 @@ namespace GrassPlantInfo.Tests
                 Assert.Equal(1, (int)site.PostJson("BaseDataManage/" + op, "ID", id.ToString())["Code"]);
                 Assert.Equal(-1, (int)site.PostJson("BaseDataManage/" + op, "ID", id.ToString())["Code"]);
                 Assert.Equal(0, (int)site.PostJson("BaseDataManage/" + list, "page", "1", "rows", "10", "SamplePlotName", name)["total"]);
-                Assert.Equal(1, (int)site.PostJson("BaseDataManage/" + list, "page", "1", "rows", "10", "SamplePlotName", other)["total"]);
+                var left = site.PostJson("BaseDataManage/" + list, "page", "1", "rows", "10", "SamplePlotName", other)["rows"].Single();
+                site.PostJson("BaseDataManage/" + op, "ID", (string)left[idField]);
             }
         }
 

@@ -43,7 +43,8 @@ namespace GrassPlantInfo.Tests
                 Assert.Contains("survey_chart_2000", page);
                 // the row shows in the yearly pivot, the class list and the summation
                 Assert.Equal(3, Regex.Matches(page, "<td>4321\\.50*</td>").Count);
-                Assert.Contains("<td>" + year + "</td>", page);
+                // the class list carries the row's IsRangeLand
+                Assert.Matches("<td>轻度沙化</td>\\s*<td>4321\\.50*</td>\\s*<td>0\\.12345\\d*</td>\\s*<td>" + year + "</td>\\s*<td>1</td>", page);
                 Assert.Matches("<td>12\\.350*</td>", page);
                 Assert.Contains(interval, page);
             }

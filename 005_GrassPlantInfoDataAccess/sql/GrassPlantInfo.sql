@@ -982,8 +982,7 @@ GO
 
 -- Buttons for the screens that call ControlButtonService.GetButtonDisplay(Request.Path, ...):
 -- one row per page for role 1 (PageId = the page's FunctionID), every button shown.
--- (FamilyIndex, GenusIndex and the three Vegetation pages pass the UserID as RoleId: for
--- admin both are 1.)
+-- (FamilyIndex and GenusIndex pass the UserID as RoleId: for admin both are 1.)
 -- BaseDataManage/ModelIndex
 INSERT INTO [ControlButton] ([PageId], [RoleId], [AddDisplay], [DelDisplay], [EditDisplay], [ImportDisplay], [ExportDisplay], [SetDisplay])
 VALUES (48, 1, 1, 1, 1, 1, 1, 1);

@@ -125,7 +125,7 @@ namespace GrassPlantInfo.Admin.Controllers
                             plant.SoilOrderName = dto.SoilOrderName;
                             plant.Operator = this.User.UserID.ToString();
                         }
-                        if (SoilOrderService.Update(dto))
+                        if (SoilOrderService.Update(plant))
                         {
                             Result.Code = 1;
                             Result.Msg = "ok";
@@ -195,7 +195,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 SoilGroupDto Generas = SoilGroupService.GetByID(dto);
                 if (Generas != null)
                 {
-                    SoilGroupDto genusDto = SoilGroupService.GetByID(new SoilGroupDto { SoilOrderID = Generas.SoilOrderID });
+                    SoilOrderDto genusDto = SoilOrderService.GetByID(new SoilOrderDto { SoilOrderID = Generas.SoilOrderID });
                     Generas.SoilOrderName = genusDto.SoilOrderName;
                 }
                 return View(Generas);
@@ -272,7 +272,7 @@ namespace GrassPlantInfo.Admin.Controllers
                             plant.SoilOrderID = dto.SoilOrderID;
                             plant.Operator = this.User.UserID.ToString();
                         }
-                        if (SoilGroupService.Update(dto))
+                        if (SoilGroupService.Update(plant))
                         {
                             Result.Code = 1;
                             Result.Msg = "ok";
@@ -417,9 +417,10 @@ namespace GrassPlantInfo.Admin.Controllers
                             plant.SoilGroupID = dto.SoilGroupID;
                             plant.SoilSubGroupCode = dto.SoilSubGroupCode;
                             plant.SoilSubGroupName = dto.SoilSubGroupName;
+                            plant.SoilCode = dto.SoilCode;
                             plant.Operator = this.User.UserID.ToString();
                         }
-                        if (SoilSubGroupService.Update(dto))
+                        if (SoilSubGroupService.Update(plant))
                         {
                             Result.Code = 1;
                             Result.Msg = "ok";

@@ -25,7 +25,7 @@ namespace GrassPlantInfo.Admin.Controllers
             UserInfoDto userInfo = Session["Login_Times_Session"] as UserInfoDto;
             if (userInfo != null)
             {
-                ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, userInfo.UserID);
+                ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, RoleService.GetSingleByUserID(userInfo.UserID).RoleID);
             }
             return View();
         }
@@ -111,7 +111,7 @@ namespace GrassPlantInfo.Admin.Controllers
                             dtoTemp.FamilyFeature = dto.FamilyFeature;
                             dtoTemp.Operator = User.UserID.ToString();
                         }
-                        if (PlantFamilyService.Update(dto))
+                        if (PlantFamilyService.Update(dtoTemp))
                         {
                             result.Code = 1;
                             result.Msg = "ok";
@@ -158,7 +158,7 @@ namespace GrassPlantInfo.Admin.Controllers
             UserInfoDto userInfo = Session["Login_Times_Session"] as UserInfoDto;
             if (userInfo != null)
             {
-                ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, userInfo.UserID);
+                ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, RoleService.GetSingleByUserID(userInfo.UserID).RoleID);
             }
             return View();
         }
@@ -249,7 +249,7 @@ namespace GrassPlantInfo.Admin.Controllers
                             dtoTemp.Operator = User.UserID.ToString();
                         }
 
-                        if (PlantGeneraService.Update(dto))
+                        if (PlantGeneraService.Update(dtoTemp))
                         {
                             result.Code = 1;
                             result.Msg = "ok";
@@ -296,7 +296,7 @@ namespace GrassPlantInfo.Admin.Controllers
             UserInfoDto userInfo = Session["Login_Times_Session"] as UserInfoDto;
             if (userInfo != null)
             {
-                ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, userInfo.UserID);
+                ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, RoleService.GetSingleByUserID(userInfo.UserID).RoleID);
             }
             return View();
         }
@@ -387,9 +387,10 @@ namespace GrassPlantInfo.Admin.Controllers
                             tempitem.Distribution = item.Distribution;
                             tempitem.FeedValue = item.FeedValue;
                             tempitem.PlantFremdnessName = item.PlantFremdnessName;
+                            tempitem.ImgList = item.ImgList;
                             tempitem.Operator = User.UserID.ToString();
                         }
-                        if (PlantService.Update(item))
+                        if (PlantService.Update(tempitem))
                         {
                             result.Code = 1;
                             result.Msg = "ok";

@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+using GrassPlantInfo.DataAccess;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace GrassPlantInfo.Tests
+{
+    /// <summary>Soil screens: orders (土纲), groups (土类), subgroups (亚类), images and samples.</summary>
+    public class SoilTests
+    {
+        private static string Uniq(string name) { return name + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        private static int AddOrder(Site site, string name)
+        {
+            Assert.Equal(1, (int)site.PostJson("Soil/PlantFamilyOp", "eo", "1", "SoilOrderCode", "C1", "SoilOrderName", name)["Code"]);
+            return (int)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name)["rows"].Single(r => (string)r["SoilOrderName"] == name)["SoilOrderID"];
+        }
+
+        private static int AddGroup(Site site, int orderId, string name)
+        {
+            Assert.Equal(1, (int)site.PostJson("Soil/PlantGeneraOp", "eo", "1", "SoilOrderID", orderId.ToString(), "SoilGroupCode", "G1", "SoilGroupName", name)["Code"]);
+            return (int)site.PostJson("Soil/PlantGeneraList", "page", "1", "rows", "10", "SoilGroupName", name)["rows"].Single()["SoilGroupID"];
+        }
+
+        [Fact]
+        public void OrderIsAddedListedShownEditedAndDeleted()
+        {
+            using (var site = Site.SignedIn())
+            {
+                string name = Uniq("土纲");
+                Assert.Contains("SoilOrderDetailIndex", site.GetString("Soil/SoilOrderIndex"));
+                int id = AddOrder(site, name);
+                Assert.Contains(name, site.GetString("Soil/SoilOrderDetailIndex?eo=2&FamilyID=" + id));
+                Assert.Equal(1, (int)site.PostJson("Soil/PlantFamilyOp", "eo", "2", "SoilOrderID", id.ToString(), "SoilOrderCode", "C2", "SoilOrderName", name + "x")["Code"]);
+                Assert.Equal("C2", (string)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name + "x")["rows"].Single()["SoilOrderCode"]);
+                Assert.Equal(1, (int)site.PostJson("Soil/PlantFamilyOp", "eo", "3", "SoilOrderID", id.ToString())["Code"]);
+                Assert.Equal(0, (int)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name)["total"]);
+            }
+        }
+
+        [Fact]
+        public void DuplicateNamesAreRefusedOnAddAndOnEditOfAnother()
+        {
+            using (var site = Site.SignedIn())
+            {
+                string a = Uniq("土纲"), b = Uniq("土纲"), g = Uniq("土类");
+                int idA = AddOrder(site, a), idB = AddOrder(site, b);
+                Assert.Equal(-1, (int)site.PostJson("Soil/ValidatePlantFamilyName", "eo", "1", "SoilOrderName", a)["Code"]);
+                Assert.NotEqual(-1, (int)site.PostJson("Soil/ValidatePlantFamilyName", "eo", "2", "SoilOrderID", idA.ToString(), "SoilOrderName", a)["Code"]);
+                Assert.Equal(-1, (int)site.PostJson("Soil/ValidatePlantFamilyName", "eo", "2", "SoilOrderID", idB.ToString(), "SoilOrderName", a)["Code"]);
+                int group = AddGroup(site, idA, g);
+                Assert.Equal(-1, (int)site.PostJson("Soil/ValidatePlantGeneraName", "eo", "1", "SoilGroupName", g)["Code"]);
+                Assert.NotEqual(-1, (int)site.PostJson("Soil/ValidatePlantGeneraName", "eo", "2", "SoilGroupID", group.ToString(), "SoilGroupName", g)["Code"]);
+                string sub = Uniq("亚类");
+                Assert.Equal(1, (int)site.PostJson("Soil/PlantOp", "jsondata", new JObject { ["SoilGroupID"] = group, ["SoilSubGroupName"] = sub }.ToString(), "eo", "1")["Code"]);
+                Assert.Equal(-1, (int)site.PostJson("Soil/ValidatePlantName", "eo", "1", "SoilSubGroupName", sub)["Code"]);
+            }
+        }
+
+        [Fact]
+        public void GroupBelongsToItsOrderInListsDetailAndSelectLists()
+        {
+            using (var site = Site.SignedIn())
+            {
+                string order = Uniq("土纲"), other = Uniq("土纲"), name = Uniq("土类");
+                int orderId = AddOrder(site, order), otherId = AddOrder(site, other);
+                Assert.Contains(site.PostJson("Soil/GetFamilyList"), x => (int)x["id"] == orderId && (string)x["text"] == order);
+                int id = AddGroup(site, orderId, name);
+                Assert.Equal(order, (string)site.PostJson("Soil/PlantGeneraList", "page", "1", "rows", "10", "SoilOrderID", orderId.ToString())["rows"].Single()["SoilOrderName"]);
+                Assert.Contains(site.PostJson("Soil/GetGeneraListByFamilyId", "SoilOrderID", orderId.ToString()), x => (int)x["id"] == id && (string)x["text"] == name);
+                Assert.Contains(order, site.GetString("Soil/SoilGroupDetailIndex?eo=4&SoilGroupID=" + id));
+                Assert.Equal(1, (int)site.PostJson("Soil/PlantGeneraOp", "eo", "2", "SoilGroupID", id.ToString(), "SoilOrderID", otherId.ToString(), "SoilGroupCode", "G2", "SoilGroupName", name)["Code"]);
+                Assert.Equal("G2", (string)site.PostJson("Soil/PlantGeneraList", "page", "1", "rows", "10", "SoilOrderID", otherId.ToString())["rows"].Single()["SoilGroupCode"]);
+                Assert.Equal(1, (int)site.PostJson("Soil/PlantGeneraOp", "eo", "3", "SoilGroupID", id.ToString())["Code"]);
+                Assert.Equal(0, (int)site.PostJson("Soil/PlantGeneraList", "page", "1", "rows", "10", "SoilOrderID", otherId.ToString())["total"]);
+            }
+        }
+
+        [Fact]
+        public void SubGroupIsAddedListedShownEditedAndDeleted()
+        {
+            using (var site = Site.SignedIn())
+            {
+                string order = Uniq("土纲"), name = Uniq("亚类");
+                int orderId = AddOrder(site, order), groupId = AddGroup(site, orderId, Uniq("土类"));
+                var sub = new JObject { ["SoilGroupID"] = groupId, ["SoilSubGroupCode"] = "S1", ["SoilCode"] = "K1", ["SoilSubGroupName"] = name };
+                Assert.Equal(1, (int)site.PostJson("Soil/PlantOp", "jsondata", sub.ToString(), "eo", "1")["Code"]);
+                var row = site.PostJson("Soil/PlantList", "page", "1", "rows", "10", "SoilGroupID", groupId.ToString())["rows"].Single();
+                Assert.Equal(order, (string)row["SoilOrderName"]);
+                int id = (int)row["SoilSubGroupID"];
+                Assert.Contains(name, site.GetString("Soil/SoilSubGroupDetailIndex?eo=2&SoilSubGroupID=" + id));
+                sub["SoilSubGroupID"] = id; sub["SoilCode"] = "K2";
+                Assert.Equal(1, (int)site.PostJson("Soil/PlantOp", "jsondata", sub.ToString(), "eo", "2")["Code"]);
+                Assert.Equal("K2", (string)site.PostJson("Soil/PlantList", "page", "1", "rows", "10", "SoilSubGroupName", name)["rows"].Single()["SoilCode"]);
+                Assert.Equal(1, (int)site.PostJson("Soil/PlantOp", "jsondata", "{\"SoilSubGroupID\":" + id + "}", "eo", "3")["Code"]);
+                Assert.Equal(0, (int)site.PostJson("Soil/PlantList", "page", "1", "rows", "10", "SoilGroupID", groupId.ToString())["total"]);
+            }
+        }
+
+        [Fact]
+        public void UploadedImageIsSavedWithItsTwoThumbnails()
+        {
+            var up = VegetationTests.Upload("Soil/UpLoadPlantImg");
+            Assert.Equal(1, (int)up["Code"]);
+            VegetationTests.AssertUploaded((string)up["filepath"], (string)up["filename"]);
+            using (var site = Site.SignedIn())
+            {
+                Assert.Equal(1, (int)site.PostJson("Soil/DelImg", "p", (string)up["filepath"], "name", (string)up["filename"])["Code"]);
+            }
+        }
+
+        [Fact]
+        public void SamplesArePagedAndFilteredByNameAndYear()
+        {
+            string name = Uniq("样地");
+            using (var db = DBContext.GetDapper())
+            {
+                foreach (var y in new[] { "2019", "2020", "2020" })
+                {
+                    Assert.True(db.Execute("INSERT INTO [SoilSample] ([Id], [SamplePlotName], [Year], [Ph20]) VALUES (@Id, @Name, @Year, 7.5)", new { Id = Guid.NewGuid().ToString("N"), Name = name, Year = y }));
+                }
+            }
+            using (var site = Site.SignedIn())
+            {
+                Assert.Contains("SoilSampleList", site.GetString("Soil/SoilSampleIndex"));
+                var page = site.PostJson("Soil/SoilSampleList", "page", "2", "rows", "2", "SamplePlotName", name);
+                Assert.Equal(3, (int)page["total"]);
+                Assert.Equal(7.5m, (decimal)page["rows"].Single()["Ph20"]);
+                Assert.Equal(2, (int)site.PostJson("Soil/SoilSampleList", "page", "1", "rows", "10", "SamplePlotName", name, "Year", "2020")["total"]);
+            }
+        }
+    }
+}

@@ -1,0 +1,154 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace GrassPlantInfo.Tests
+{
+    /// <summary>Vegetation screens: plant families, genera, plants and their images.</summary>
+    public class VegetationTests
+    {
+        private static string Uniq(string name) { return name + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        private static JToken Find(JToken list, string key, string value)
+        {
+            return list["rows"].FirstOrDefault(r => (string)r[key] == value);
+        }
+
+        private static int AddFamily(Site site, string name)
+        {
+            Assert.Equal(1, (int)site.PostJson("Vegetation/PlantFamilyOp", "eo", "1", "FamilyName", name, "FamilyFremdnessName", "Latin", "FamilyFeature", "f")["Code"]);
+            return (int)Find(site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", name), "FamilyName", name)["FamilyID"];
+        }
+
+        private static int AddGenus(Site site, int familyId, string name)
+        {
+            Assert.Equal(1, (int)site.PostJson("Vegetation/PlantGeneraOp", "eo", "1", "FamilyID", familyId.ToString(), "GeneraName", name)["Code"]);
+            return (int)Find(site.PostJson("Vegetation/PlantGeneraList", "page", "1", "rows", "10", "GeneraName", name), "GeneraName", name)["GeneraID"];
+        }
+
+        /// <summary>Posts a small PNG made here as FileData to url on a signed-in session; returns the answer.</summary>
+        internal static JObject Upload(string url)
+        {
+            using (var client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Site.Root) })
+            using (var png = new MemoryStream())
+            {
+                client.PostAsync("UserLogin/Login", new FormUrlEncodedContent(new[] { new System.Collections.Generic.KeyValuePair<string, string>("LoginName", "admin"), new System.Collections.Generic.KeyValuePair<string, string>("Password", "123456") })).Result.Dispose();
+                using (var bmp = new Bitmap(300, 200)) { using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.Green); } bmp.Save(png, ImageFormat.Png); }
+                var form = new MultipartFormDataContent();
+                form.Add(new ByteArrayContent(png.ToArray()), "FileData", "leaf.png");
+                return JObject.Parse(client.PostAsync(url, form).Result.Content.ReadAsStringAsync().Result);
+            }
+        }
+
+        /// <summary>The three files of an upload: _1 the original, _2 at most 150x150, _3 at most 1024x768.</summary>
+        internal static void AssertUploaded(string dir, string nameTemplate)
+        {
+            using (var site = new Site())
+            {
+                foreach (var size in new[] { "1", "2", "3" })
+                {
+                    var r = site.Get("UploadImgFiles/" + dir + "/" + string.Format(nameTemplate, size));
+                    Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+                    using (var img = Image.FromStream(r.Content.ReadAsStreamAsync().Result))
+                    {
+                        Assert.Equal(size == "2" ? 150 : 300, img.Width);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void FamilyIsAddedListedShownEditedAndDeleted()
+        {
+            using (var site = Site.SignedIn())
+            {
+                string name = Uniq("科"), renamed = name + "x";
+                Assert.Contains("PlantFamilyDetailIndex", site.GetString("Vegetation/PlantFamilyIndex"));
+                int id = AddFamily(site, name);
+                Assert.Contains(name, site.GetString("Vegetation/PlantFamilyDetailIndex?eo=2&FamilyID=" + id));
+                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantFamilyOp", "eo", "2", "FamilyID", id.ToString(), "FamilyName", renamed, "FamilyFremdnessName", "L2", "FamilyFeature", "f2")["Code"]);
+                var row = Find(site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", renamed), "FamilyID", id.ToString());
+                Assert.Equal("L2", (string)row["FamilyFremdnessName"]);
+                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantFamilyOp", "eo", "3", "FamilyID", id.ToString())["Code"]);
+                Assert.Equal(0, (int)site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", renamed)["total"]);
+            }
+        }
+
+        [Fact]
+        public void DuplicateNamesAreRefusedOnAddAndOnEditOfAnother()
+        {
+            using (var site = Site.SignedIn())
+            {
+                string a = Uniq("科"), b = Uniq("科");
+                int idA = AddFamily(site, a), idB = AddFamily(site, b);
+                Assert.Equal(-1, (int)site.PostJson("Vegetation/ValidatePlantFamilyName", "eo", "1", "FamilyName", a)["Code"]);
+                Assert.NotEqual(-1, (int)site.PostJson("Vegetation/ValidatePlantFamilyName", "eo", "2", "FamilyID", idA.ToString(), "FamilyName", a)["Code"]);
+                Assert.Equal(-1, (int)site.PostJson("Vegetation/ValidatePlantFamilyName", "eo", "2", "FamilyID", idB.ToString(), "FamilyName", a)["Code"]);
+                string genus = Uniq("属");
+                AddGenus(site, idA, genus);
+                Assert.Equal(-1, (int)site.PostJson("Vegetation/ValidatePlantGeneraName", "eo", "1", "GeneraName", genus)["Code"]);
+                Assert.NotEqual(-1, (int)site.PostJson("Vegetation/ValidatePlantGeneraName", "eo", "1", "GeneraName", genus + "new")["Code"]);
+            }
+        }
+
+        [Fact]
+        public void GenusBelongsToItsFamilyInListsDetailAndSelectLists()
+        {
+            using (var site = Site.SignedIn())
+            {
+                string family = Uniq("科"), genus = Uniq("属");
+                int familyId = AddFamily(site, family);
+                Assert.Contains(site.PostJson("Vegetation/GetFamilyList"), x => (int)x["id"] == familyId && (string)x["text"] == family);
+                int id = AddGenus(site, familyId, genus);
+                var list = site.PostJson("Vegetation/PlantGeneraList", "page", "1", "rows", "10", "FamilyID", familyId.ToString());
+                Assert.Equal(1, (int)list["total"]);
+                Assert.Equal(family, (string)list["rows"][0]["FamilyName"]);
+                Assert.Contains(site.PostJson("Vegetation/GetGeneraListByFamilyId", "FamilyID", familyId.ToString()), x => (int)x["id"] == id && (string)x["text"] == genus);
+                Assert.Contains(family, site.GetString("Vegetation/PlantGeneraDetailIndex?eo=4&GeneraID=" + id));
+                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantGeneraOp", "eo", "2", "GeneraID", id.ToString(), "GeneraName", genus + "x", "GeneraFeature", "g2")["Code"]);
+                Assert.Equal("g2", (string)site.PostJson("Vegetation/PlantGeneraList", "page", "1", "rows", "10", "FamilyID", familyId.ToString())["rows"][0]["GeneraFeature"]);
+                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantGeneraOp", "eo", "3", "GeneraID", id.ToString())["Code"]);
+                Assert.Equal(1, site.PostJson("Vegetation/GetGeneraListByFamilyId", "FamilyID", familyId.ToString()).Count());
+            }
+        }
+
+        [Fact]
+        public void PlantKeepsItsUploadedImagesAndEditReplacesThem()
+        {
+            using (var site = Site.SignedIn())
+            {
+                int familyId = AddFamily(site, Uniq("科"));
+                int generaId = AddGenus(site, familyId, Uniq("属"));
+                var up = Upload("Vegetation/UpLoadPlantImg");
+                Assert.Equal(1, (int)up["code"]);
+                AssertUploaded((string)up["tempDir"], (string)up["newFileNamePath"]);
+                Assert.Equal(1, (int)site.PostJson("Vegetation/DelImg", "p", "/UploadImgFiles/" + up["tempDir"], "name", (string)up["newFileNamePath"])["Code"]);
+                string name = Uniq("植物"), imgName = (string)up["newFileNamePath"];
+                var plant = new JObject { ["PlantID"] = 0, ["GeneraID"] = generaId, ["PlantName"] = name, ["FeedValue"] = "good",
+                    ["ImgList"] = new JArray(new JObject { ["ImgPath"] = "/UploadImgFiles/" + up["tempDir"], ["ImgName"] = imgName, ["IsMain"] = true }) };
+                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantOp", "jsondata", plant.ToString(), "eo", "1")["Code"]);
+                Assert.Equal(-1, (int)site.PostJson("Vegetation/ValidatePlantName", "eo", "1", "PlantName", name)["Code"]);
+                var list = site.PostJson("Vegetation/PlantList", "page", "1", "rows", "10", "GeneraID", generaId.ToString());
+                Assert.Equal(1, (int)list["total"]);
+                int id = (int)list["rows"][0]["PlantID"];
+                string detail = site.GetString("Vegetation/PlantDetailIndex?eo=2&PlantID=" + id);
+                Assert.Contains(name, detail);
+                Assert.Contains(imgName, detail);
+                plant["PlantID"] = id; plant["FeedValue"] = "better"; plant["ImgList"] = new JArray();
+                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantOp", "jsondata", plant.ToString(), "eo", "2")["Code"]);
+                detail = site.GetString("Vegetation/PlantDetailIndex?eo=4&PlantID=" + id);
+                Assert.Contains("better", detail);
+                Assert.DoesNotContain(imgName, detail);
+                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantOp", "jsondata", "{\"PlantID\":" + id + "}", "eo", "3")["Code"]);
+                Assert.Equal(0, (int)site.PostJson("Vegetation/PlantList", "page", "1", "rows", "10", "GeneraID", generaId.ToString())["total"]);
+            }
+        }
+    }
+}

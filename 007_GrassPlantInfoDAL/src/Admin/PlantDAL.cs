@@ -300,8 +300,7 @@ namespace GrassPlantInfo.DAL.Admin
         /// <returns></returns>
         public bool Del(PlantDto dto)
         {
-            // Soft delete: sets the flag from @IsDelete on the plant and on every image with this
-            // ObjID, regardless of image Type.
+            // Soft delete: sets the flag from @IsDelete on the plant and on its plant (type 1) images.
             bool isOk = true;
             string strSql = @"UPDATE [T_Plant]
                            SET 
@@ -310,7 +309,7 @@ namespace GrassPlantInfo.DAL.Admin
                               ,[Operator] =@Operator
                          WHERE PlantID=@PlantID;
                         Update T_Image set  [IsDelete] = @IsDelete
-                              ,[Operator] =@Operator  WHERE ObjId=@PlantID";
+                              ,[Operator] =@Operator  WHERE ObjId=@PlantID and Type=1";
 
             using (var dapper = DBContext.GetDapper())
             {

@@ -31,11 +31,14 @@ namespace GrassPlantInfo.Tests
                 string name = Uniq("土纲");
                 Assert.Contains("SoilOrderDetailIndex", site.GetString("Soil/SoilOrderIndex"));
                 int id = AddOrder(site, name);
+                AddOrder(site, name + "b");
                 Assert.Contains(name, site.GetString("Soil/SoilOrderDetailIndex?eo=2&FamilyID=" + id));
                 Assert.Equal(1, (int)site.PostJson("Soil/PlantFamilyOp", "eo", "2", "SoilOrderID", id.ToString(), "SoilOrderCode", "C2", "SoilOrderName", name + "x")["Code"]);
                 Assert.Equal("C2", (string)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name + "x")["rows"].Single()["SoilOrderCode"]);
+                // an edit keeps the row's place (newest first by CreateTime): the later order stays ahead
+                Assert.Equal(name + "b", (string)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name)["rows"][0]["SoilOrderName"]);
                 Assert.Equal(1, (int)site.PostJson("Soil/PlantFamilyOp", "eo", "3", "SoilOrderID", id.ToString())["Code"]);
-                Assert.Equal(0, (int)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name)["total"]);
+                Assert.Equal(0, (int)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name + "x")["total"]);
             }
         }
 

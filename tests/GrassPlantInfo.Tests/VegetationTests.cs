@@ -72,10 +72,13 @@ namespace GrassPlantInfo.Tests
                 string name = Uniq("科"), renamed = name + "x";
                 Assert.Contains("PlantFamilyDetailIndex", site.GetString("Vegetation/PlantFamilyIndex"));
                 int id = AddFamily(site, name);
+                AddFamily(site, name + "b");
                 Assert.Contains(name, site.GetString("Vegetation/PlantFamilyDetailIndex?eo=2&FamilyID=" + id));
                 Assert.Equal(1, (int)site.PostJson("Vegetation/PlantFamilyOp", "eo", "2", "FamilyID", id.ToString(), "FamilyName", renamed, "FamilyFremdnessName", "L2", "FamilyFeature", "f2")["Code"]);
                 var row = Find(site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", renamed), "FamilyID", id.ToString());
                 Assert.Equal("L2", (string)row["FamilyFremdnessName"]);
+                // an edit keeps the row's place (newest first by CreateTime): the later family stays ahead
+                Assert.Equal(name + "b", (string)site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", name)["rows"][0]["FamilyName"]);
                 Assert.Equal(1, (int)site.PostJson("Vegetation/PlantFamilyOp", "eo", "3", "FamilyID", id.ToString())["Code"]);
                 Assert.Equal(0, (int)site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", renamed)["total"]);
             }
@@ -115,7 +118,7 @@ namespace GrassPlantInfo.Tests
                 Assert.Equal(1, (int)site.PostJson("Vegetation/PlantGeneraOp", "eo", "2", "GeneraID", id.ToString(), "GeneraName", genus + "x", "GeneraFeature", "g2")["Code"]);
                 Assert.Equal("g2", (string)site.PostJson("Vegetation/PlantGeneraList", "page", "1", "rows", "10", "FamilyID", familyId.ToString())["rows"][0]["GeneraFeature"]);
                 Assert.Equal(1, (int)site.PostJson("Vegetation/PlantGeneraOp", "eo", "3", "GeneraID", id.ToString())["Code"]);
-                Assert.Equal(1, site.PostJson("Vegetation/GetGeneraListByFamilyId", "FamilyID", familyId.ToString()).Count());
+                Assert.Single(site.PostJson("Vegetation/GetGeneraListByFamilyId", "FamilyID", familyId.ToString()));
             }
         }
 

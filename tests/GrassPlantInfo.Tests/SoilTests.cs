@@ -11,16 +11,20 @@ namespace GrassPlantInfo.Tests
     {
         private static string Uniq(string name) { return name + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
+        private static int Code(Site site, string url, params string[] fields) { return (int)site.PostJson(url, fields)["Code"]; }
+
+        private static JToken List(Site site, string url, params string[] filter) { return site.PostJson(url, new[] { "page", "1", "rows", "10" }.Concat(filter).ToArray()); }
+
         private static int AddOrder(Site site, string name)
         {
-            Assert.Equal(1, (int)site.PostJson("Soil/PlantFamilyOp", "eo", "1", "SoilOrderCode", "C1", "SoilOrderName", name)["Code"]);
-            return (int)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name)["rows"].Single(r => (string)r["SoilOrderName"] == name)["SoilOrderID"];
+            Assert.Equal(1, Code(site, "Soil/PlantFamilyOp", "eo", "1", "SoilOrderCode", "C1", "SoilOrderName", name));
+            return (int)List(site, "Soil/SoilOrderList", "Name", name)["rows"].Single(r => (string)r["SoilOrderName"] == name)["SoilOrderID"];
         }
 
         private static int AddGroup(Site site, int orderId, string name)
         {
-            Assert.Equal(1, (int)site.PostJson("Soil/PlantGeneraOp", "eo", "1", "SoilOrderID", orderId.ToString(), "SoilGroupCode", "G1", "SoilGroupName", name)["Code"]);
-            return (int)site.PostJson("Soil/PlantGeneraList", "page", "1", "rows", "10", "SoilGroupName", name)["rows"].Single()["SoilGroupID"];
+            Assert.Equal(1, Code(site, "Soil/PlantGeneraOp", "eo", "1", "SoilOrderID", orderId.ToString(), "SoilGroupCode", "G1", "SoilGroupName", name));
+            return (int)List(site, "Soil/PlantGeneraList", "SoilGroupName", name)["rows"].Single()["SoilGroupID"];
         }
 
         [Fact]
@@ -33,12 +37,12 @@ namespace GrassPlantInfo.Tests
                 int id = AddOrder(site, name);
                 AddOrder(site, name + "b");
                 Assert.Contains(name, site.GetString("Soil/SoilOrderDetailIndex?eo=2&FamilyID=" + id));
-                Assert.Equal(1, (int)site.PostJson("Soil/PlantFamilyOp", "eo", "2", "SoilOrderID", id.ToString(), "SoilOrderCode", "C2", "SoilOrderName", name + "x")["Code"]);
-                Assert.Equal("C2", (string)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name + "x")["rows"].Single()["SoilOrderCode"]);
+                Assert.Equal(1, Code(site, "Soil/PlantFamilyOp", "eo", "2", "SoilOrderID", id.ToString(), "SoilOrderCode", "C2", "SoilOrderName", name + "x"));
+                Assert.Equal("C2", (string)List(site, "Soil/SoilOrderList", "Name", name + "x")["rows"].Single()["SoilOrderCode"]);
                 // an edit keeps the row's place (newest first by CreateTime): the later order stays ahead
-                Assert.Equal(name + "b", (string)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name)["rows"][0]["SoilOrderName"]);
-                Assert.Equal(1, (int)site.PostJson("Soil/PlantFamilyOp", "eo", "3", "SoilOrderID", id.ToString())["Code"]);
-                Assert.Equal(0, (int)site.PostJson("Soil/SoilOrderList", "page", "1", "rows", "10", "Name", name + "x")["total"]);
+                Assert.Equal(name + "b", (string)List(site, "Soil/SoilOrderList", "Name", name)["rows"][0]["SoilOrderName"]);
+                Assert.Equal(1, Code(site, "Soil/PlantFamilyOp", "eo", "3", "SoilOrderID", id.ToString()));
+                Assert.Equal(0, (int)List(site, "Soil/SoilOrderList", "Name", name + "x")["total"]);
             }
         }
 
@@ -49,15 +53,15 @@ namespace GrassPlantInfo.Tests
             {
                 string a = Uniq("土纲"), b = Uniq("土纲"), g = Uniq("土类");
                 int idA = AddOrder(site, a), idB = AddOrder(site, b);
-                Assert.Equal(-1, (int)site.PostJson("Soil/ValidatePlantFamilyName", "eo", "1", "SoilOrderName", a)["Code"]);
-                Assert.NotEqual(-1, (int)site.PostJson("Soil/ValidatePlantFamilyName", "eo", "2", "SoilOrderID", idA.ToString(), "SoilOrderName", a)["Code"]);
-                Assert.Equal(-1, (int)site.PostJson("Soil/ValidatePlantFamilyName", "eo", "2", "SoilOrderID", idB.ToString(), "SoilOrderName", a)["Code"]);
+                Assert.Equal(-1, Code(site, "Soil/ValidatePlantFamilyName", "eo", "1", "SoilOrderName", a));
+                Assert.NotEqual(-1, Code(site, "Soil/ValidatePlantFamilyName", "eo", "2", "SoilOrderID", idA.ToString(), "SoilOrderName", a));
+                Assert.Equal(-1, Code(site, "Soil/ValidatePlantFamilyName", "eo", "2", "SoilOrderID", idB.ToString(), "SoilOrderName", a));
                 int group = AddGroup(site, idA, g);
-                Assert.Equal(-1, (int)site.PostJson("Soil/ValidatePlantGeneraName", "eo", "1", "SoilGroupName", g)["Code"]);
-                Assert.NotEqual(-1, (int)site.PostJson("Soil/ValidatePlantGeneraName", "eo", "2", "SoilGroupID", group.ToString(), "SoilGroupName", g)["Code"]);
+                Assert.Equal(-1, Code(site, "Soil/ValidatePlantGeneraName", "eo", "1", "SoilGroupName", g));
+                Assert.NotEqual(-1, Code(site, "Soil/ValidatePlantGeneraName", "eo", "2", "SoilGroupID", group.ToString(), "SoilGroupName", g));
                 string sub = Uniq("亚类");
-                Assert.Equal(1, (int)site.PostJson("Soil/PlantOp", "jsondata", new JObject { ["SoilGroupID"] = group, ["SoilSubGroupName"] = sub }.ToString(), "eo", "1")["Code"]);
-                Assert.Equal(-1, (int)site.PostJson("Soil/ValidatePlantName", "eo", "1", "SoilSubGroupName", sub)["Code"]);
+                Assert.Equal(1, Code(site, "Soil/PlantOp", "jsondata", new JObject { ["SoilGroupID"] = group, ["SoilSubGroupName"] = sub }.ToString(), "eo", "1"));
+                Assert.Equal(-1, Code(site, "Soil/ValidatePlantName", "eo", "1", "SoilSubGroupName", sub));
             }
         }
 
@@ -70,13 +74,13 @@ namespace GrassPlantInfo.Tests
                 int orderId = AddOrder(site, order), otherId = AddOrder(site, other);
                 Assert.Contains(site.PostJson("Soil/GetFamilyList"), x => (int)x["id"] == orderId && (string)x["text"] == order);
                 int id = AddGroup(site, orderId, name);
-                Assert.Equal(order, (string)site.PostJson("Soil/PlantGeneraList", "page", "1", "rows", "10", "SoilOrderID", orderId.ToString())["rows"].Single()["SoilOrderName"]);
+                Assert.Equal(order, (string)List(site, "Soil/PlantGeneraList", "SoilOrderID", orderId.ToString())["rows"].Single()["SoilOrderName"]);
                 Assert.Contains(site.PostJson("Soil/GetGeneraListByFamilyId", "SoilOrderID", orderId.ToString()), x => (int)x["id"] == id && (string)x["text"] == name);
                 Assert.Contains(order, site.GetString("Soil/SoilGroupDetailIndex?eo=4&SoilGroupID=" + id));
-                Assert.Equal(1, (int)site.PostJson("Soil/PlantGeneraOp", "eo", "2", "SoilGroupID", id.ToString(), "SoilOrderID", otherId.ToString(), "SoilGroupCode", "G2", "SoilGroupName", name)["Code"]);
-                Assert.Equal("G2", (string)site.PostJson("Soil/PlantGeneraList", "page", "1", "rows", "10", "SoilOrderID", otherId.ToString())["rows"].Single()["SoilGroupCode"]);
-                Assert.Equal(1, (int)site.PostJson("Soil/PlantGeneraOp", "eo", "3", "SoilGroupID", id.ToString())["Code"]);
-                Assert.Equal(0, (int)site.PostJson("Soil/PlantGeneraList", "page", "1", "rows", "10", "SoilOrderID", otherId.ToString())["total"]);
+                Assert.Equal(1, Code(site, "Soil/PlantGeneraOp", "eo", "2", "SoilGroupID", id.ToString(), "SoilOrderID", otherId.ToString(), "SoilGroupCode", "G2", "SoilGroupName", name));
+                Assert.Equal("G2", (string)List(site, "Soil/PlantGeneraList", "SoilOrderID", otherId.ToString())["rows"].Single()["SoilGroupCode"]);
+                Assert.Equal(1, Code(site, "Soil/PlantGeneraOp", "eo", "3", "SoilGroupID", id.ToString()));
+                Assert.Equal(0, (int)List(site, "Soil/PlantGeneraList", "SoilOrderID", otherId.ToString())["total"]);
             }
         }
 
@@ -88,16 +92,16 @@ namespace GrassPlantInfo.Tests
                 string order = Uniq("土纲"), name = Uniq("亚类");
                 int orderId = AddOrder(site, order), groupId = AddGroup(site, orderId, Uniq("土类"));
                 var sub = new JObject { ["SoilGroupID"] = groupId, ["SoilSubGroupCode"] = "S1", ["SoilCode"] = "K1", ["SoilSubGroupName"] = name };
-                Assert.Equal(1, (int)site.PostJson("Soil/PlantOp", "jsondata", sub.ToString(), "eo", "1")["Code"]);
-                var row = site.PostJson("Soil/PlantList", "page", "1", "rows", "10", "SoilGroupID", groupId.ToString())["rows"].Single();
+                Assert.Equal(1, Code(site, "Soil/PlantOp", "jsondata", sub.ToString(), "eo", "1"));
+                var row = List(site, "Soil/PlantList", "SoilGroupID", groupId.ToString())["rows"].Single();
                 Assert.Equal(order, (string)row["SoilOrderName"]);
                 int id = (int)row["SoilSubGroupID"];
                 Assert.Contains(name, site.GetString("Soil/SoilSubGroupDetailIndex?eo=2&SoilSubGroupID=" + id));
                 sub["SoilSubGroupID"] = id; sub["SoilCode"] = "K2";
-                Assert.Equal(1, (int)site.PostJson("Soil/PlantOp", "jsondata", sub.ToString(), "eo", "2")["Code"]);
-                Assert.Equal("K2", (string)site.PostJson("Soil/PlantList", "page", "1", "rows", "10", "SoilSubGroupName", name)["rows"].Single()["SoilCode"]);
-                Assert.Equal(1, (int)site.PostJson("Soil/PlantOp", "jsondata", "{\"SoilSubGroupID\":" + id + "}", "eo", "3")["Code"]);
-                Assert.Equal(0, (int)site.PostJson("Soil/PlantList", "page", "1", "rows", "10", "SoilGroupID", groupId.ToString())["total"]);
+                Assert.Equal(1, Code(site, "Soil/PlantOp", "jsondata", sub.ToString(), "eo", "2"));
+                Assert.Equal("K2", (string)List(site, "Soil/PlantList", "SoilSubGroupName", name)["rows"].Single()["SoilCode"]);
+                Assert.Equal(1, Code(site, "Soil/PlantOp", "jsondata", "{\"SoilSubGroupID\":" + id + "}", "eo", "3"));
+                Assert.Equal(0, (int)List(site, "Soil/PlantList", "SoilGroupID", groupId.ToString())["total"]);
             }
         }
 
@@ -109,7 +113,7 @@ namespace GrassPlantInfo.Tests
             VegetationTests.AssertUploaded((string)up["filepath"], (string)up["filename"]);
             using (var site = Site.SignedIn())
             {
-                Assert.Equal(1, (int)site.PostJson("Soil/DelImg", "p", (string)up["filepath"], "name", (string)up["filename"])["Code"]);
+                Assert.Equal(1, Code(site, "Soil/DelImg", "p", (string)up["filepath"], "name", (string)up["filename"]));
             }
         }
 
@@ -130,7 +134,7 @@ namespace GrassPlantInfo.Tests
                 var page = site.PostJson("Soil/SoilSampleList", "page", "2", "rows", "2", "SamplePlotName", name);
                 Assert.Equal(3, (int)page["total"]);
                 Assert.Equal(7.5m, (decimal)page["rows"].Single()["Ph20"]);
-                Assert.Equal(2, (int)site.PostJson("Soil/SoilSampleList", "page", "1", "rows", "10", "SamplePlotName", name, "Year", "2020")["total"]);
+                Assert.Equal(2, (int)List(site, "Soil/SoilSampleList", "SamplePlotName", name, "Year", "2020")["total"]);
             }
         }
     }

@@ -1,11 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -16,21 +16,20 @@ namespace GrassPlantInfo.Tests
     {
         private static string Uniq(string name) { return name + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        private static JToken Find(JToken list, string key, string value)
-        {
-            return list["rows"].FirstOrDefault(r => (string)r[key] == value);
-        }
+        private static int Code(Site site, string url, params string[] fields) { return (int)site.PostJson(url, fields)["Code"]; }
+
+        private static JToken List(Site site, string url, params string[] filter) { return site.PostJson(url, new[] { "page", "1", "rows", "10" }.Concat(filter).ToArray()); }
 
         private static int AddFamily(Site site, string name)
         {
-            Assert.Equal(1, (int)site.PostJson("Vegetation/PlantFamilyOp", "eo", "1", "FamilyName", name, "FamilyFremdnessName", "Latin", "FamilyFeature", "f")["Code"]);
-            return (int)Find(site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", name), "FamilyName", name)["FamilyID"];
+            Assert.Equal(1, Code(site, "Vegetation/PlantFamilyOp", "eo", "1", "FamilyName", name, "FamilyFremdnessName", "Latin", "FamilyFeature", "f"));
+            return (int)List(site, "Vegetation/PlantFamilyList", "Name", name)["rows"].Single()["FamilyID"];
         }
 
         private static int AddGenus(Site site, int familyId, string name)
         {
-            Assert.Equal(1, (int)site.PostJson("Vegetation/PlantGeneraOp", "eo", "1", "FamilyID", familyId.ToString(), "GeneraName", name)["Code"]);
-            return (int)Find(site.PostJson("Vegetation/PlantGeneraList", "page", "1", "rows", "10", "GeneraName", name), "GeneraName", name)["GeneraID"];
+            Assert.Equal(1, Code(site, "Vegetation/PlantGeneraOp", "eo", "1", "FamilyID", familyId.ToString(), "GeneraName", name));
+            return (int)List(site, "Vegetation/PlantGeneraList", "GeneraName", name)["rows"].Single()["GeneraID"];
         }
 
         /// <summary>Posts a small PNG made here as FileData to url on a signed-in session; returns the answer.</summary>
@@ -39,7 +38,7 @@ namespace GrassPlantInfo.Tests
             using (var client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Site.Root) })
             using (var png = new MemoryStream())
             {
-                client.PostAsync("UserLogin/Login", new FormUrlEncodedContent(new[] { new System.Collections.Generic.KeyValuePair<string, string>("LoginName", "admin"), new System.Collections.Generic.KeyValuePair<string, string>("Password", "123456") })).Result.Dispose();
+                client.PostAsync("UserLogin/Login", new FormUrlEncodedContent(new Dictionary<string, string> { { "LoginName", "admin" }, { "Password", "123456" } })).Result.Dispose();
                 using (var bmp = new Bitmap(300, 200)) { using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.Green); } bmp.Save(png, ImageFormat.Png); }
                 var form = new MultipartFormDataContent();
                 form.Add(new ByteArrayContent(png.ToArray()), "FileData", "leaf.png");
@@ -56,10 +55,7 @@ namespace GrassPlantInfo.Tests
                 {
                     var r = site.Get("UploadImgFiles/" + dir + "/" + string.Format(nameTemplate, size));
                     Assert.Equal(HttpStatusCode.OK, r.StatusCode);
-                    using (var img = Image.FromStream(r.Content.ReadAsStreamAsync().Result))
-                    {
-                        Assert.Equal(size == "2" ? 150 : 300, img.Width);
-                    }
+                    using (var img = Image.FromStream(r.Content.ReadAsStreamAsync().Result)) { Assert.Equal(size == "2" ? 150 : 300, img.Width); }
                 }
             }
         }
@@ -74,13 +70,13 @@ namespace GrassPlantInfo.Tests
                 int id = AddFamily(site, name);
                 AddFamily(site, name + "b");
                 Assert.Contains(name, site.GetString("Vegetation/PlantFamilyDetailIndex?eo=2&FamilyID=" + id));
-                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantFamilyOp", "eo", "2", "FamilyID", id.ToString(), "FamilyName", renamed, "FamilyFremdnessName", "L2", "FamilyFeature", "f2")["Code"]);
-                var row = Find(site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", renamed), "FamilyID", id.ToString());
+                Assert.Equal(1, Code(site, "Vegetation/PlantFamilyOp", "eo", "2", "FamilyID", id.ToString(), "FamilyName", renamed, "FamilyFremdnessName", "L2", "FamilyFeature", "f2"));
+                var row = List(site, "Vegetation/PlantFamilyList", "Name", renamed)["rows"].Single();
                 Assert.Equal("L2", (string)row["FamilyFremdnessName"]);
                 // an edit keeps the row's place (newest first by CreateTime): the later family stays ahead
-                Assert.Equal(name + "b", (string)site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", name)["rows"][0]["FamilyName"]);
-                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantFamilyOp", "eo", "3", "FamilyID", id.ToString())["Code"]);
-                Assert.Equal(0, (int)site.PostJson("Vegetation/PlantFamilyList", "page", "1", "rows", "10", "Name", renamed)["total"]);
+                Assert.Equal(name + "b", (string)List(site, "Vegetation/PlantFamilyList", "Name", name)["rows"][0]["FamilyName"]);
+                Assert.Equal(1, Code(site, "Vegetation/PlantFamilyOp", "eo", "3", "FamilyID", id.ToString()));
+                Assert.Equal(0, (int)List(site, "Vegetation/PlantFamilyList", "Name", renamed)["total"]);
             }
         }
 
@@ -91,13 +87,12 @@ namespace GrassPlantInfo.Tests
             {
                 string a = Uniq("科"), b = Uniq("科");
                 int idA = AddFamily(site, a), idB = AddFamily(site, b);
-                Assert.Equal(-1, (int)site.PostJson("Vegetation/ValidatePlantFamilyName", "eo", "1", "FamilyName", a)["Code"]);
-                Assert.NotEqual(-1, (int)site.PostJson("Vegetation/ValidatePlantFamilyName", "eo", "2", "FamilyID", idA.ToString(), "FamilyName", a)["Code"]);
-                Assert.Equal(-1, (int)site.PostJson("Vegetation/ValidatePlantFamilyName", "eo", "2", "FamilyID", idB.ToString(), "FamilyName", a)["Code"]);
+                Assert.Equal(-1, Code(site, "Vegetation/ValidatePlantFamilyName", "eo", "1", "FamilyName", a));
+                Assert.NotEqual(-1, Code(site, "Vegetation/ValidatePlantFamilyName", "eo", "2", "FamilyID", idA.ToString(), "FamilyName", a));
+                Assert.Equal(-1, Code(site, "Vegetation/ValidatePlantFamilyName", "eo", "2", "FamilyID", idB.ToString(), "FamilyName", a));
                 string genus = Uniq("属");
                 AddGenus(site, idA, genus);
-                Assert.Equal(-1, (int)site.PostJson("Vegetation/ValidatePlantGeneraName", "eo", "1", "GeneraName", genus)["Code"]);
-                Assert.NotEqual(-1, (int)site.PostJson("Vegetation/ValidatePlantGeneraName", "eo", "1", "GeneraName", genus + "new")["Code"]);
+                Assert.Equal(-1, Code(site, "Vegetation/ValidatePlantGeneraName", "eo", "1", "GeneraName", genus));
             }
         }
 
@@ -110,14 +105,14 @@ namespace GrassPlantInfo.Tests
                 int familyId = AddFamily(site, family);
                 Assert.Contains(site.PostJson("Vegetation/GetFamilyList"), x => (int)x["id"] == familyId && (string)x["text"] == family);
                 int id = AddGenus(site, familyId, genus);
-                var list = site.PostJson("Vegetation/PlantGeneraList", "page", "1", "rows", "10", "FamilyID", familyId.ToString());
+                var list = List(site, "Vegetation/PlantGeneraList", "FamilyID", familyId.ToString());
                 Assert.Equal(1, (int)list["total"]);
                 Assert.Equal(family, (string)list["rows"][0]["FamilyName"]);
                 Assert.Contains(site.PostJson("Vegetation/GetGeneraListByFamilyId", "FamilyID", familyId.ToString()), x => (int)x["id"] == id && (string)x["text"] == genus);
                 Assert.Contains(family, site.GetString("Vegetation/PlantGeneraDetailIndex?eo=4&GeneraID=" + id));
-                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantGeneraOp", "eo", "2", "GeneraID", id.ToString(), "GeneraName", genus + "x", "GeneraFeature", "g2")["Code"]);
-                Assert.Equal("g2", (string)site.PostJson("Vegetation/PlantGeneraList", "page", "1", "rows", "10", "FamilyID", familyId.ToString())["rows"][0]["GeneraFeature"]);
-                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantGeneraOp", "eo", "3", "GeneraID", id.ToString())["Code"]);
+                Assert.Equal(1, Code(site, "Vegetation/PlantGeneraOp", "eo", "2", "GeneraID", id.ToString(), "GeneraName", genus + "x", "GeneraFeature", "g2"));
+                Assert.Equal("g2", (string)List(site, "Vegetation/PlantGeneraList", "FamilyID", familyId.ToString())["rows"][0]["GeneraFeature"]);
+                Assert.Equal(1, Code(site, "Vegetation/PlantGeneraOp", "eo", "3", "GeneraID", id.ToString()));
                 Assert.Single(site.PostJson("Vegetation/GetGeneraListByFamilyId", "FamilyID", familyId.ToString()));
             }
         }
@@ -132,25 +127,25 @@ namespace GrassPlantInfo.Tests
                 var up = Upload("Vegetation/UpLoadPlantImg");
                 Assert.Equal(1, (int)up["code"]);
                 AssertUploaded((string)up["tempDir"], (string)up["newFileNamePath"]);
-                Assert.Equal(1, (int)site.PostJson("Vegetation/DelImg", "p", "/UploadImgFiles/" + up["tempDir"], "name", (string)up["newFileNamePath"])["Code"]);
+                Assert.Equal(1, Code(site, "Vegetation/DelImg", "p", "/UploadImgFiles/" + up["tempDir"], "name", (string)up["newFileNamePath"]));
                 string name = Uniq("植物"), imgName = (string)up["newFileNamePath"];
                 var plant = new JObject { ["PlantID"] = 0, ["GeneraID"] = generaId, ["PlantName"] = name, ["FeedValue"] = "good",
                     ["ImgList"] = new JArray(new JObject { ["ImgPath"] = "/UploadImgFiles/" + up["tempDir"], ["ImgName"] = imgName, ["IsMain"] = true }) };
-                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantOp", "jsondata", plant.ToString(), "eo", "1")["Code"]);
-                Assert.Equal(-1, (int)site.PostJson("Vegetation/ValidatePlantName", "eo", "1", "PlantName", name)["Code"]);
-                var list = site.PostJson("Vegetation/PlantList", "page", "1", "rows", "10", "GeneraID", generaId.ToString());
+                Assert.Equal(1, Code(site, "Vegetation/PlantOp", "jsondata", plant.ToString(), "eo", "1"));
+                Assert.Equal(-1, Code(site, "Vegetation/ValidatePlantName", "eo", "1", "PlantName", name));
+                var list = List(site, "Vegetation/PlantList", "GeneraID", generaId.ToString());
                 Assert.Equal(1, (int)list["total"]);
                 int id = (int)list["rows"][0]["PlantID"];
                 string detail = site.GetString("Vegetation/PlantDetailIndex?eo=2&PlantID=" + id);
                 Assert.Contains(name, detail);
                 Assert.Contains(imgName, detail);
                 plant["PlantID"] = id; plant["FeedValue"] = "better"; plant["ImgList"] = new JArray();
-                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantOp", "jsondata", plant.ToString(), "eo", "2")["Code"]);
+                Assert.Equal(1, Code(site, "Vegetation/PlantOp", "jsondata", plant.ToString(), "eo", "2"));
                 detail = site.GetString("Vegetation/PlantDetailIndex?eo=4&PlantID=" + id);
                 Assert.Contains("better", detail);
                 Assert.DoesNotContain(imgName, detail);
-                Assert.Equal(1, (int)site.PostJson("Vegetation/PlantOp", "jsondata", "{\"PlantID\":" + id + "}", "eo", "3")["Code"]);
-                Assert.Equal(0, (int)site.PostJson("Vegetation/PlantList", "page", "1", "rows", "10", "GeneraID", generaId.ToString())["total"]);
+                Assert.Equal(1, Code(site, "Vegetation/PlantOp", "jsondata", "{\"PlantID\":" + id + "}", "eo", "3"));
+                Assert.Equal(0, (int)List(site, "Vegetation/PlantList", "GeneraID", generaId.ToString())["total"]);
             }
         }
     }

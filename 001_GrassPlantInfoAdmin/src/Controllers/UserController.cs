@@ -153,6 +153,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 {
                     //添加用户
                     case EnumOperation.Create:
+                        dto.Password = new Encryption(ConfigInfo.AESEncryptKey, ConfigInfo.AESEncryptIV).AESEncrypt(dto.Password);
                         if (UserService.Add(dto))
                         {
                             result.Code = 1;

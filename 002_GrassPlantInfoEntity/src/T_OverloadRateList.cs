@@ -17,6 +17,7 @@ namespace GrassPlantInfo.Entity
 
         public virtual int Id { get; set; }
         public virtual int EnumId { get; set; }
+        public virtual string CountyName { get; set; }
         /// <summary>
         /// Float, not decimal, unlike the sample weights; null means no area was given.
         /// </summary>

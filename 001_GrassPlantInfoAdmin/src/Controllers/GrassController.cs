@@ -35,7 +35,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 tables = from.Skip((pageViewInfo.PageIndex - 1) * pageViewInfo.PageSize).Take(pageViewInfo.PageSize);
             }
 
-            return Json(tables, JsonRequestBehavior.AllowGet);
+            return Json(new t<int, IEnumerable<T_GrassCountyStatistics>>(pageInfo.total, tables), JsonRequestBehavior.AllowGet);
         }
         public ActionResult Details(int? id)
         {
@@ -683,7 +683,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public ActionResult OverloadRateList(int? id)
         {
-            return Json(null);
+            return Json(new T_OverloadRateListBLL().GetEntitys(null).Where(d => d.CountyId == id));
         }
 
         #region 字典类型查找

@@ -156,8 +156,8 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
                 // SQLPart1 must return three result sets in the order PrairieType, QualityGrade,
                 // OverloadCityList, to match Item1 to Item3.
                 var result = db.Query<T_PrairieType, T_QualityGrade, T_OverloadCityList>(
-                    sql1, new { eKey = eKey });
-                var result2 = db.Query<T_PrairieDegradation>(sql2, new { eKey = eKey });
+                    sql1, new { Id = eKey });
+                var result2 = db.Query<T_PrairieDegradation>(sql2, new { Id = eKey });
 
                 gStatistics.T_PrairieTypeList = result.Item1.ToList();
                 gStatistics.T_QualityGradeList = result.Item2.ToList();

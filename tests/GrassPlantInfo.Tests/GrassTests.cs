@@ -29,13 +29,14 @@ namespace GrassPlantInfo.Tests
             {
                 int mark = NewMark();
                 string id = NewCounty(site, mark);
-                NewCounty(site, NewMark());
+                string other = NewCounty(site, NewMark());
                 var page = site.PostJson("Grass/GetData", "page", "1", "rows", "1");
                 Assert.True((int)page["total"] >= 2);
                 Assert.Single(page["rows"]);
                 Assert.Equal(0, (int)site.PostJson("Grass/Delete", "Id", id)["Code"]);
                 Assert.Null(Find(site, mark));
                 Assert.Equal(1, (int)site.PostJson("Grass/Delete", "Id", id)["Code"]);
+                site.Post("Grass/Delete", "Id", other);
             }
         }
 

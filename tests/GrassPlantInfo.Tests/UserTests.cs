@@ -138,6 +138,7 @@ namespace GrassPlantInfo.Tests
                     Assert.DoesNotContain("User/RoleIndex", home);
                     Assert.Equal(HttpStatusCode.OK, user.Get("User/UserIndex").StatusCode);
                     Assert.Contains("ErrorOp/NoAuthority", user.Get("User/RoleIndex").Headers.Location.ToString());
+                    Assert.Contains("没有权限", user.GetString("ErrorOp/NoAuthority"));
                 }
             }
         }

@@ -14,6 +14,7 @@ mkdir -p $RUN
 stop_site() {
     [ -f $RUN/nginx.pid ] && kill "$(cat $RUN/nginx.pid)" 2>/dev/null || true
     pkill -f "fastcgi-mono-server4.exe.*127.0.0.1:$FCGI" 2>/dev/null || true
+    for i in $(seq 1 50); do pgrep -f "fastcgi-mono-server4.exe.*127.0.0.1:$FCGI" >/dev/null || break; sleep 0.2; done
     rm -f $RUN/nginx.pid
 }
 

@@ -113,13 +113,20 @@ namespace GrassPlantInfo.Tests
                 var row = Rows(s, "BioList", "BioName", name, "OrderId", orderId.ToString()).Single();
                 Assert.Equal(new[] { order, family, genus }, new[] { (string)row["OrderId"], (string)row["FamilyId"], (string)row["GenusId"] });
                 int id = (int)row["BioId"];
+                Assert.Equal(1, Code(s, "BiohazardOp", "eo", "1", "jsondata", new JObject { { "BioId", "0" }, { "BioName", name + "2" } }.ToString(Formatting.None)));
+                var page1 = s.PostJson("Biohazard/BioList", "page", "1", "rows", "1", "BioName", name);
+                Assert.Equal(2, (int)page1["total"]);
+                Assert.Single(page1["rows"]);
                 Assert.Contains("BioList", s.GetString("Biohazard/BiohazardIndex"));
                 string page = s.GetString("Biohazard/BioDetailIndex?eo=2&BioId=" + id);
                 Assert.Contains("/img/f.jpg", page);
                 bio["BioId"] = id.ToString(); bio["DistributionMap"] = "/img/d2.jpg"; bio["CreateTime"] = CreateTime(page);
                 Assert.Equal(1, Code(s, "BiohazardOp", "eo", "2", "jsondata", bio.ToString(Formatting.None)));
                 Assert.Contains("/img/d2.jpg", s.GetString("Biohazard/BioDetailIndex?eo=4&BioId=" + id));
-                Assert.Equal(1, Code(s, "BiohazardOp", "eo", "3", "jsondata", "{\"BioId\":" + id + "}"));
+                foreach (var r in Rows(s, "BioList", "BioName", name))
+                {
+                    Assert.Equal(1, Code(s, "BiohazardOp", "eo", "3", "jsondata", "{\"BioId\":" + r["BioId"] + "}"));
+                }
                 Assert.Empty(Rows(s, "BioList", "BioName", name));
             }
         }

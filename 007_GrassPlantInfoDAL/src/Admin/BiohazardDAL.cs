@@ -47,15 +47,18 @@ namespace GrassPlantInfo.DAL.Admin
                                 , string.IsNullOrEmpty(query.FamilyId) ? "" : " and a.FamilyId=@FamilyId "
                                 , string.IsNullOrEmpty(query.GenusId) ? "" : " and a.GenusId=@GenusId "
                                 );
+            builderCount.AppendFormat(@"select count(1) from [dbo].[Biohazard] a where a.IsDelete<>1 {0} {1} {2} {3}"
+                                , string.IsNullOrEmpty(query.BioName) ? "" : " and BioName like '%' + @BioName + '%'"
+                                , string.IsNullOrEmpty(query.OrderId) ? "" : " and a.OrderId=@OrderId "
+                                , string.IsNullOrEmpty(query.FamilyId) ? "" : " and a.FamilyId=@FamilyId "
+                                , string.IsNullOrEmpty(query.GenusId) ? "" : " and a.GenusId=@GenusId ");
 
             using (DapperHelper dapper = DBContext.GetDapper())
             {
                 // The query object is the parameter source, so its property names must match
                 // @pageIndex, @pageSize, @BioName, @OrderId, @FamilyId and @GenusId.
                 model.rows = dapper.Query<BiohazardDto>(builder.ToString(), query).ToList();
-                // total is the size of this page only, never the count of all matching rows,
-                // because no count query runs here.
-                model.total = model.rows.Count;
+                model.total = dapper.FirstOrDefault<int>(builderCount.ToString(), query);
             }
             #endregion
             return model;

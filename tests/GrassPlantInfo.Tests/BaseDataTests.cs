@@ -10,7 +10,6 @@ namespace GrassPlantInfo.Tests
     /// <summary>Issue 13: model data, grass and bush samples, details and the Excel import (BaseDataManage).</summary>
     public class BaseDataTests
     {
-        private static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         /// <summary>Adds a row through the screen's add action, finds it in the list by name and returns its id.</summary>
         private static int AddAndFind(Site site, string add, string list, string idField, string name)
@@ -30,7 +29,7 @@ namespace GrassPlantInfo.Tests
             using (var site = Site.SignedIn())
             {
                 Assert.Contains("新增", site.GetString("BaseDataManage/" + index));
-                string name = Unique("样地"), other = Unique("样地");
+                string name = Site.Unique("样地"), other = Site.Unique("样地");
                 int id = AddAndFind(site, add, list, idField, name);
                 AddAndFind(site, add, list, idField, other);
 
@@ -77,11 +76,11 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void SamplePlotAndSoilSiteDetailsShowTheirRows()
         {
-            string plot = Unique("SP"), number = Unique("N"), site1 = Unique("土壤点");
+            string plot = Site.Unique("SP"), number = Site.Unique("N"), site1 = Site.Unique("土壤点");
             using (var db = DBContext.GetDapper())
             {
                 Assert.True(db.Execute("insert into T_SamplePlot (SamplePlotID, Number, Township) values (@SamplePlotID, @Number, @Township)", new { SamplePlotID = plot, Number = number, Township = "乡" + plot }));
-                Assert.True(db.Execute("insert into SoilSample (Id, SamplePlotName, Year, Ph20) values (@Id, @SamplePlotName, '2019', 7.25)", new { Id = Unique("S"), SamplePlotName = site1 }));
+                Assert.True(db.Execute("insert into SoilSample (Id, SamplePlotName, Year, Ph20) values (@Id, @SamplePlotName, '2019', 7.25)", new { Id = Site.Unique("S"), SamplePlotName = site1 }));
             }
             using (var site = Site.SignedIn())
             {

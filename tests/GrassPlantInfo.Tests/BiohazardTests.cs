@@ -10,7 +10,6 @@ namespace GrassPlantInfo.Tests
     /// <summary>Biohazard screens (orders, families, genera, biohazards) through the started site.</summary>
     public class BiohazardTests
     {
-        static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         static JArray Rows(Site s, string list, params string[] f)
         {
@@ -46,7 +45,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string name = "目" + U();
+                string name = "目" + Site.Unique("");
                 int id = AddOrder(s, name);
                 Assert.Contains("OrderList", s.GetString("Biohazard/OrderIndex"));
                 Assert.Contains("name=\"OrderName\"", s.GetString("Biohazard/OrderDetailIndex?eo=1"));
@@ -65,7 +64,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string order = "目" + U(), name = "科" + U();
+                string order = "目" + Site.Unique(""), name = "科" + Site.Unique("");
                 int orderId = AddOrder(s, order);
                 int id = AddFamily(s, orderId, name);
                 Assert.Equal(order, (string)Rows(s, "FamilyList", "Name", name, "OrderId", orderId.ToString()).Single()["OrderName"]);
@@ -86,8 +85,8 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string name = "属" + U();
-                int orderId = AddOrder(s, "目" + U()), familyId = AddFamily(s, orderId, "科" + U());
+                string name = "属" + Site.Unique("");
+                int orderId = AddOrder(s, "目" + Site.Unique("")), familyId = AddFamily(s, orderId, "科" + Site.Unique(""));
                 int id = AddGenus(s, orderId, familyId, name);
                 Assert.True(Lists(s.PostJson("Biohazard/GetGenusListByFamilyId", "Id", familyId.ToString()), id));
                 Assert.Contains("GenusList", s.GetString("Biohazard/GenusIndex"));
@@ -105,7 +104,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string order = "目" + U(), family = "科" + U(), genus = "属" + U(), name = "害" + U();
+                string order = "目" + Site.Unique(""), family = "科" + Site.Unique(""), genus = "属" + Site.Unique(""), name = "害" + Site.Unique("");
                 int orderId = AddOrder(s, order), familyId = AddFamily(s, orderId, family), genusId = AddGenus(s, orderId, familyId, genus);
                 var bio = new JObject { { "BioId", "0" }, { "OrderId", orderId.ToString() }, { "FamilyId", familyId.ToString() }, { "GenusId", genusId.ToString() },
                     { "BioName", name }, { "BioAlias", "别名" }, { "Feature", "特征" }, { "FeaturePic", "/img/f.jpg" }, { "DistributionMap", "/img/d.jpg" } };
@@ -136,7 +135,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string order = "目" + U(), family = "科" + U(), genus = "属" + U(), bio = "害" + U();
+                string order = "目" + Site.Unique(""), family = "科" + Site.Unique(""), genus = "属" + Site.Unique(""), bio = "害" + Site.Unique("");
                 int orderId = AddOrder(s, order), familyId = AddFamily(s, orderId, family), genusId = AddGenus(s, orderId, familyId, genus);
                 Assert.Equal(1, Code(s, "BiohazardOp", "eo", "1", "jsondata", "{\"BioName\":\"" + bio + "\"}"));
                 int bioId = (int)Rows(s, "BioList", "BioName", bio).Single()["BioId"];

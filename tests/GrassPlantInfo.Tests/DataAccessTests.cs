@@ -11,11 +11,6 @@ namespace GrassPlantInfo.Tests
     /// </summary>
     public class DataAccessTests
     {
-        private static string NewName()
-        {
-            return "r" + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
         private static int AddRole(string name)
         {
             using (var db = DBContext.GetDapper())
@@ -27,7 +22,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void InsertReadsBackItsIdentityAndQueryFindsIt()
         {
-            string name = NewName();
+            string name = Site.Unique("r");
             int id = AddRole(name);
             Assert.True(id > 1);
             using (var db = DBContext.GetDapper())
@@ -44,14 +39,14 @@ namespace GrassPlantInfo.Tests
             {
                 Assert.False(db.Execute("update T_Roles set bak=@bak where RoleID=@id", new { bak = "x", id = -1 }));
                 Assert.False(db.Execute("update T_NoSuchTable set bak=1", null));
-                Assert.True(db.Execute("update T_Roles set bak=@bak where RoleID=@id", new { bak = "x", id = AddRole(NewName()) }));
+                Assert.True(db.Execute("update T_Roles set bak=@bak where RoleID=@id", new { bak = "x", id = AddRole(Site.Unique("r")) }));
             }
         }
 
         [Fact]
         public void PagedListFiltersWithLike()
         {
-            string prefix = NewName();
+            string prefix = Site.Unique("r");
             for (int i = 0; i < 3; i++) { AddRole(prefix + i); }
             const string sql = @"select * from (select ROW_NUMBER() over(order by RoleID) as Rid, RoleID, RoleName from T_Roles
                                  where RoleName like '%'+@Name+'%') t where Rid between (((@pageIndex-1)*@pageSize)+1) and (@pageIndex*@pageSize)";
@@ -66,7 +61,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void TwoResultSetsComeBackFromOneBatch()
         {
-            string name = NewName();
+            string name = Site.Unique("r");
             int id = AddRole(name);
             using (var db = DBContext.GetDapper())
             {
@@ -79,7 +74,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void SqlListRollsBackWhenALaterStatementFails()
         {
-            string name = NewName();
+            string name = Site.Unique("r");
             using (var db = DBContext.GetDapper())
             {
                 bool ok = db.ExecuteSqlList(

@@ -33,7 +33,7 @@ namespace GrassPlantInfo.Tests
                 Assert.Contains("canDel = true", index);
                 Assert.Contains("Project/OpProjectSave", site.GetString("Project/OpProject?eo=1"));
 
-                string name = "项目" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                string name = Site.Unique("项目");
                 Assert.Equal(1, (int)site.PostJson("Project/OpProjectSave", "eo", "1", "Name", name, "Yearly", "2024", "Xian", "盐池县")["Code"]);
                 Assert.Equal(-1, (int)site.PostJson("Project/OpProjectSave", "eo", "1", "Name", name, "Yearly", "2024")["Code"]);
                 var found = site.PostJson("Project/ProjectList", "Name", name)["rows"];

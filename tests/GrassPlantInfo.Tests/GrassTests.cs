@@ -46,7 +46,7 @@ namespace GrassPlantInfo.Tests
             using (var site = Site.SignedIn())
             {
                 int mark = NewMark();
-                string city = "城" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                string city = Site.Unique("城");
                 var r = site.PostJson("Grass/AddModel", "LivestockHerdsNumber", mark.ToString(), "grasstypearea", ",3,10.5",
                     "weightarea", ",7,20", "grassdegenarea", ",12,1,2,3", "grassoverloadcitylist", ",1," + city);
                 Assert.Equal("添加成功！", (string)r["Msg"]);

@@ -30,7 +30,7 @@ namespace GrassPlantInfo.Tests
         public void SandificationScreenShowsItsLayersAndStatistics()
         {
             int year = 3000 + new Random().Next(6000);
-            string interval = "I" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string interval = Site.Unique("I");
             Exec("insert into T_GIS_SandificationArea (ClassifyType, Area, Ratio, Year, IsRangeLand) values (N'轻度沙化', 4321.5, 0.12345, @Year, N'1')", new { Year = year });
             Exec("insert into T_GIS_SandificationChange (YearInterval, ChangeTrend, Area) values (@YearInterval, N'减少', 12.5)", new { YearInterval = interval });
             try
@@ -62,7 +62,7 @@ namespace GrassPlantInfo.Tests
         [InlineData("SoilTypeIndex", "T_GIS_SoilType (SoilType, Area, Ratio, Year) values (@Name, 12.5, 0.25, 2020)", "SoilType", "soil/SoilType/MapServer")]
         public void StatisticsScreenShowsItsLayersAndRows(string action, string insert, string nameColumn, string layerUrl)
         {
-            string name = "名" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string name = Site.Unique("名");
             Exec("insert into " + insert, new { Name = name });
             try
             {

@@ -13,7 +13,6 @@ namespace GrassPlantInfo.Tests
     /// </summary>
     public class PublicSiteQueryTests
     {
-        static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         static int Insert(string sql, object p)
         {
@@ -53,7 +52,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void BaseInfoOfTheCommonTypeWithItsPicture()
         {
-            string tag = U();
+            string tag = Site.Unique("");
             int id = Insert("INSERT INTO [T_BaseInfo] ([Name],[Title],[Value],[Type],[CreateTime]) VALUES (@Name,@Name,'v',100,GETDATE())", new { Name = "基" + tag });
             int eco = Insert("INSERT INTO [T_BaseInfo] ([Name],[Title],[Value],[Type],[CreateTime]) VALUES (@Name,@Name,'v',200,GETDATE())", new { Name = "治" + tag });
             Img(id, 100, tag + "_{0}.jpg", true);
@@ -68,7 +67,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void BiohazardListAndDetailWithImages()
         {
-            string name = "害" + U();
+            string name = "害" + Site.Unique("");
             Assert.True(GrassPlantInfo.Service.BiohazardService.Add(new BiohazardDto { BioName = name, BioAlias = "别名", Feature = "特征" }));
             int id = GrassPlantInfo.Service.BiohazardService.GetListByName(new BiohazardDto { BioName = name }).Single().BioId;
             Img(id, 2, name + "_{0}.jpg", true);
@@ -84,7 +83,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void PlantListAndDetailWithImages()
         {
-            string tag = U();
+            string tag = Site.Unique("");
             int id = Plant(Genera(tag), "草" + tag, DateTime.Now);
             Img(id, 1, tag + "_{0}.jpg", true);
             var page = Web.PlantInfoService.GetList(tag, 1, 10);
@@ -99,7 +98,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void ListsPageNewestFirstFromPageOne()
         {
-            string tag = U();
+            string tag = Site.Unique("");
             int genera = Genera(tag);
             var t = DateTime.Now.AddMinutes(-10);
             for (int i = 0; i < 3; i++) { Plant(genera, "草" + tag + i, t.AddMinutes(i)); Bio("害" + tag + i, t.AddMinutes(i)); }

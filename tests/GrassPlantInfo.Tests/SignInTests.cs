@@ -14,7 +14,7 @@ namespace GrassPlantInfo.Tests
         /// <summary>Adds a user whose password is "pw"; with a role that has no functions when withRole.</summary>
         private static string AddUser(bool withRole)
         {
-            string name = "u" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string name = Site.Unique("u");
             string password = new Encryption(ConfigInfo.AESEncryptKey, ConfigInfo.AESEncryptIV).AESEncrypt("pw");
             using (var db = DBContext.GetDapper())
             {

@@ -28,6 +28,12 @@ namespace GrassPlantInfo.Tests
             return site;
         }
 
+        /// <summary>A name no earlier run has used: prefix and eight random hex digits.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
         public HttpResponseMessage Get(string path)
         {
             return client.GetAsync(path).Result;

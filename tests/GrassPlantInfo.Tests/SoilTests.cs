@@ -9,7 +9,6 @@ namespace GrassPlantInfo.Tests
     /// <summary>Soil screens: orders (土纲), groups (土类), subgroups (亚类), images and samples.</summary>
     public class SoilTests
     {
-        private static string Uniq(string name) { return name + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         private static int Code(Site site, string url, params string[] fields) { return (int)site.PostJson(url, fields)["Code"]; }
 
@@ -32,7 +31,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string name = Uniq("土纲");
+                string name = Site.Unique("土纲");
                 Assert.Contains("SoilOrderDetailIndex", site.GetString("Soil/SoilOrderIndex"));
                 int id = AddOrder(site, name);
                 AddOrder(site, name + "b");
@@ -51,7 +50,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string a = Uniq("土纲"), b = Uniq("土纲"), g = Uniq("土类");
+                string a = Site.Unique("土纲"), b = Site.Unique("土纲"), g = Site.Unique("土类");
                 int idA = AddOrder(site, a), idB = AddOrder(site, b);
                 Assert.Equal(-1, Code(site, "Soil/ValidatePlantFamilyName", "eo", "1", "SoilOrderName", a));
                 Assert.NotEqual(-1, Code(site, "Soil/ValidatePlantFamilyName", "eo", "2", "SoilOrderID", idA.ToString(), "SoilOrderName", a));
@@ -59,7 +58,7 @@ namespace GrassPlantInfo.Tests
                 int group = AddGroup(site, idA, g);
                 Assert.Equal(-1, Code(site, "Soil/ValidatePlantGeneraName", "eo", "1", "SoilGroupName", g));
                 Assert.NotEqual(-1, Code(site, "Soil/ValidatePlantGeneraName", "eo", "2", "SoilGroupID", group.ToString(), "SoilGroupName", g));
-                string sub = Uniq("亚类");
+                string sub = Site.Unique("亚类");
                 Assert.Equal(1, Code(site, "Soil/PlantOp", "jsondata", new JObject { ["SoilGroupID"] = group, ["SoilSubGroupName"] = sub }.ToString(), "eo", "1"));
                 Assert.Equal(-1, Code(site, "Soil/ValidatePlantName", "eo", "1", "SoilSubGroupName", sub));
             }
@@ -70,7 +69,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string order = Uniq("土纲"), other = Uniq("土纲"), name = Uniq("土类");
+                string order = Site.Unique("土纲"), other = Site.Unique("土纲"), name = Site.Unique("土类");
                 int orderId = AddOrder(site, order), otherId = AddOrder(site, other);
                 Assert.Contains(site.PostJson("Soil/GetFamilyList"), x => (int)x["id"] == orderId && (string)x["text"] == order);
                 int id = AddGroup(site, orderId, name);
@@ -89,8 +88,8 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string order = Uniq("土纲"), name = Uniq("亚类");
-                int orderId = AddOrder(site, order), groupId = AddGroup(site, orderId, Uniq("土类"));
+                string order = Site.Unique("土纲"), name = Site.Unique("亚类");
+                int orderId = AddOrder(site, order), groupId = AddGroup(site, orderId, Site.Unique("土类"));
                 var sub = new JObject { ["SoilGroupID"] = groupId, ["SoilSubGroupCode"] = "S1", ["SoilCode"] = "K1", ["SoilSubGroupName"] = name };
                 Assert.Equal(1, Code(site, "Soil/PlantOp", "jsondata", sub.ToString(), "eo", "1"));
                 var row = List(site, "Soil/PlantList", "SoilGroupID", groupId.ToString())["rows"].Single();
@@ -120,7 +119,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void SamplesArePagedAndFilteredByNameAndYear()
         {
-            string name = Uniq("样地");
+            string name = Site.Unique("样地");
             using (var db = DBContext.GetDapper())
             {
                 foreach (var y in new[] { "2019", "2020", "2020" })

@@ -9,7 +9,6 @@ namespace GrassPlantInfo.Tests
     /// <summary>Issue 7: users, roles and functions (User/*, Function/*).</summary>
     public class UserTests
     {
-        static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         /// <summary>Adds a user through User/UserOp and returns its UserID (found through User/UserList).</summary>
         static int AddUser(Site site, string login, string password, int roleId)
@@ -51,10 +50,10 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string login = Unique("u");
+                string login = Site.Unique("u");
                 int id = AddUser(site, login, "pw1", 1);
                 Assert.Equal(-1, (int)site.PostJson("User/ValidateUserLoginName", "LoginName", login)["Code"]);
-                Assert.Equal(1, (int)site.PostJson("User/ValidateUserLoginName", "LoginName", Unique("u"))["Code"]);
+                Assert.Equal(1, (int)site.PostJson("User/ValidateUserLoginName", "LoginName", Site.Unique("u"))["Code"]);
                 Assert.Equal(1, (int)site.PostJson("User/UserList", "page", "1", "rows", "10", "UserName", "测试" + login)["total"]);
                 Site.SignedIn(login, "pw1").Dispose();
 
@@ -72,7 +71,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                int id = AddUser(site, Unique("a"), "pw", 1);
+                int id = AddUser(site, Site.Unique("a"), "pw", 1);
                 var areas = (JArray)site.PostJson("User/GetControlAreaList", "UserID", id.ToString());
                 Assert.True(areas.Count >= 2);
                 var chosen = new JArray(areas[0], areas[1]);
@@ -87,7 +86,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var admin = Site.SignedIn())
             {
-                string login = Unique("p");
+                string login = Site.Unique("p");
                 AddUser(admin, login, "old", 1);
                 using (var user = Site.SignedIn(login, "old"))
                 {
@@ -103,10 +102,10 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string name = Unique("r");
+                string name = Site.Unique("r");
                 int id = AddRole(site, name);
                 Assert.Equal(-1, (int)site.PostJson("User/ValidateRoleName", "RoleName", name)["Code"]);
-                Assert.Equal(1, (int)site.PostJson("User/ValidateRoleName", "RoleName", Unique("r"))["Code"]);
+                Assert.Equal(1, (int)site.PostJson("User/ValidateRoleName", "RoleName", Site.Unique("r"))["Code"]);
                 Assert.Contains(site.PostJson("User/GetAllRole"), r => (string)r["RoleName"] == name);
 
                 Assert.Equal(1, (int)site.PostJson("User/RoleOp", "eo", "2", "RoleID", id.ToString(), "bak", "备注2")["Code"]);
@@ -122,14 +121,14 @@ namespace GrassPlantInfo.Tests
         {
             using (var admin = Site.SignedIn())
             {
-                int role = AddRole(admin, Unique("f"));
+                int role = AddRole(admin, Site.Unique("f"));
                 // 2 用户管理 (group), 3 用户列表 (User/UserIndex), as seeded.
                 var json = new JArray(new JObject { { "id", 2 } }, new JObject { { "id", 3 } }).ToString();
                 Assert.Equal(1, (int)admin.PostJson("User/BindFunction", "json", json, "RoleID", role.ToString())["Code"]);
                 var tree = (JArray)admin.PostJson("User/GetFunctionList", "RoleID", role.ToString());
                 Assert.Equal(new[] { 2, 3 }, tree.Where(t => (bool)t["check"]).Select(t => (int)t["id"]).OrderBy(i => i));
 
-                string login = Unique("m");
+                string login = Site.Unique("m");
                 AddUser(admin, login, "pw", role);
                 using (var user = Site.SignedIn(login, "pw"))
                 {
@@ -148,7 +147,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string name = Unique("菜单");
+                string name = Site.Unique("菜单");
                 Assert.Equal(1, (int)site.PostJson("Function/FunctionOP", "eo", "1", "Id", "0", "FunctionName", name, "IsValid", "true")["Code"]);
                 Assert.Equal(-1, (int)site.PostJson("Function/FunctionOP", "eo", "1", "Id", "0", "FunctionName", name)["Code"]);
                 var parent = site.PostJson("Function/FunctionList")["rows"].Single(r => (string)r["FunctionName"] == name);

@@ -14,7 +14,6 @@ namespace GrassPlantInfo.Tests
     /// <summary>Vegetation screens: plant families, genera, plants and their images.</summary>
     public class VegetationTests
     {
-        private static string Uniq(string name) { return name + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         private static int Code(Site site, string url, params string[] fields) { return (int)site.PostJson(url, fields)["Code"]; }
 
@@ -65,7 +64,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string name = Uniq("科"), renamed = name + "x";
+                string name = Site.Unique("科"), renamed = name + "x";
                 Assert.Contains("PlantFamilyDetailIndex", site.GetString("Vegetation/PlantFamilyIndex"));
                 int id = AddFamily(site, name);
                 AddFamily(site, name + "b");
@@ -85,12 +84,12 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string a = Uniq("科"), b = Uniq("科");
+                string a = Site.Unique("科"), b = Site.Unique("科");
                 int idA = AddFamily(site, a), idB = AddFamily(site, b);
                 Assert.Equal(-1, Code(site, "Vegetation/ValidatePlantFamilyName", "eo", "1", "FamilyName", a));
                 Assert.NotEqual(-1, Code(site, "Vegetation/ValidatePlantFamilyName", "eo", "2", "FamilyID", idA.ToString(), "FamilyName", a));
                 Assert.Equal(-1, Code(site, "Vegetation/ValidatePlantFamilyName", "eo", "2", "FamilyID", idB.ToString(), "FamilyName", a));
-                string genus = Uniq("属");
+                string genus = Site.Unique("属");
                 AddGenus(site, idA, genus);
                 Assert.Equal(-1, Code(site, "Vegetation/ValidatePlantGeneraName", "eo", "1", "GeneraName", genus));
             }
@@ -101,7 +100,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                string family = Uniq("科"), genus = Uniq("属");
+                string family = Site.Unique("科"), genus = Site.Unique("属");
                 int familyId = AddFamily(site, family);
                 Assert.Contains(site.PostJson("Vegetation/GetFamilyList"), x => (int)x["id"] == familyId && (string)x["text"] == family);
                 int id = AddGenus(site, familyId, genus);
@@ -122,13 +121,13 @@ namespace GrassPlantInfo.Tests
         {
             using (var site = Site.SignedIn())
             {
-                int familyId = AddFamily(site, Uniq("科"));
-                int generaId = AddGenus(site, familyId, Uniq("属"));
+                int familyId = AddFamily(site, Site.Unique("科"));
+                int generaId = AddGenus(site, familyId, Site.Unique("属"));
                 var up = Upload("Vegetation/UpLoadPlantImg");
                 Assert.Equal(1, (int)up["code"]);
                 AssertUploaded((string)up["tempDir"], (string)up["newFileNamePath"]);
                 Assert.Equal(1, Code(site, "Vegetation/DelImg", "p", "/UploadImgFiles/" + up["tempDir"], "name", (string)up["newFileNamePath"]));
-                string name = Uniq("植物"), imgName = (string)up["newFileNamePath"];
+                string name = Site.Unique("植物"), imgName = (string)up["newFileNamePath"];
                 var plant = new JObject { ["PlantID"] = 0, ["GeneraID"] = generaId, ["PlantName"] = name, ["FeedValue"] = "good",
                     ["ImgList"] = new JArray(new JObject { ["ImgPath"] = "/UploadImgFiles/" + up["tempDir"], ["ImgName"] = imgName, ["IsMain"] = true }) };
                 Assert.Equal(1, Code(site, "Vegetation/PlantOp", "jsondata", plant.ToString(), "eo", "1"));

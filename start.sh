@@ -7,15 +7,18 @@ cd "$(dirname "$0")"
 ROOT=$PWD
 SITE=${SITE_DIR:-$ROOT/site}
 PORT=${SITE_PORT:-8080}
-FCGI=${FCGI_PORT:-9000}
 RUN=/tmp/grassplantinfo-$PORT
 mkdir -p $RUN
 
 stop_site() {
-    [ -f $RUN/nginx.pid ] && kill "$(cat $RUN/nginx.pid)" 2>/dev/null || true
-    pkill -f "fastcgi-mono-server4.exe.*127.0.0.1:$FCGI" 2>/dev/null || true
-    for i in $(seq 1 50); do pgrep -f "fastcgi-mono-server4.exe.*127.0.0.1:$FCGI" >/dev/null || break; sleep 0.2; done
-    rm -f $RUN/nginx.pid
+    local nginx_pid=$(cat $RUN/nginx.pid 2>/dev/null)
+    [ -n "$nginx_pid" ] && kill "$nginx_pid" 2>/dev/null || true
+    pkill -f "fastcgi-mono-server4.exe.*$RUN/fastcgi.sock" 2>/dev/null || true
+    for i in $(seq 1 50); do
+        pgrep -f "fastcgi-mono-server4.exe.*$RUN/fastcgi.sock" >/dev/null || { [ -n "$nginx_pid" ] && kill -0 "$nginx_pid" 2>/dev/null; } || break
+        sleep 0.2
+    done
+    rm -f $RUN/fastcgi.sock $RUN/nginx.pid
 }
 
 if [ "${1:-}" = "stop" ]; then
@@ -51,8 +54,9 @@ cat > $RUN/fastcgi-mono-server4.exe.config <<CONF
     <runtime><legacyUnhandledExceptionPolicy enabled="true" /></runtime>
 </configuration>
 CONF
-nohup mono $RUN/fastcgi-mono-server4.exe /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI /printlog=false > $RUN/fastcgi.log 2>&1 &
+nohup mono $RUN/fastcgi-mono-server4.exe /applications=/:"$SITE" /socket=unix:$RUN/fastcgi.sock /printlog=false > $RUN/fastcgi.log 2>&1 &
 cat > $RUN/nginx.conf <<CONF
+user root;
 pid $RUN/nginx.pid;
 error_log $RUN/nginx-error.log;
 events {}
@@ -63,7 +67,7 @@ http {
         listen 127.0.0.1:$PORT;
         root $SITE;
         location / {
-            fastcgi_pass 127.0.0.1:$FCGI;
+            fastcgi_pass unix:$RUN/fastcgi.sock;
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";
             fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;

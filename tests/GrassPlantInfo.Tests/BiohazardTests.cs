@@ -45,7 +45,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string name = "目" + Site.Unique("");
+                string name = Site.Unique("目");
                 int id = AddOrder(s, name);
                 Assert.Contains("OrderList", s.GetString("Biohazard/OrderIndex"));
                 Assert.Contains("name=\"OrderName\"", s.GetString("Biohazard/OrderDetailIndex?eo=1"));
@@ -64,7 +64,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string order = "目" + Site.Unique(""), name = "科" + Site.Unique("");
+                string order = Site.Unique("目"), name = Site.Unique("科");
                 int orderId = AddOrder(s, order);
                 int id = AddFamily(s, orderId, name);
                 Assert.Equal(order, (string)Rows(s, "FamilyList", "Name", name, "OrderId", orderId.ToString()).Single()["OrderName"]);
@@ -85,8 +85,8 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string name = "属" + Site.Unique("");
-                int orderId = AddOrder(s, "目" + Site.Unique("")), familyId = AddFamily(s, orderId, "科" + Site.Unique(""));
+                string name = Site.Unique("属");
+                int orderId = AddOrder(s, Site.Unique("目")), familyId = AddFamily(s, orderId, Site.Unique("科"));
                 int id = AddGenus(s, orderId, familyId, name);
                 Assert.True(Lists(s.PostJson("Biohazard/GetGenusListByFamilyId", "Id", familyId.ToString()), id));
                 Assert.Contains("GenusList", s.GetString("Biohazard/GenusIndex"));
@@ -104,7 +104,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string order = "目" + Site.Unique(""), family = "科" + Site.Unique(""), genus = "属" + Site.Unique(""), name = "害" + Site.Unique("");
+                string order = Site.Unique("目"), family = Site.Unique("科"), genus = Site.Unique("属"), name = Site.Unique("害");
                 int orderId = AddOrder(s, order), familyId = AddFamily(s, orderId, family), genusId = AddGenus(s, orderId, familyId, genus);
                 var bio = new JObject { { "BioId", "0" }, { "OrderId", orderId.ToString() }, { "FamilyId", familyId.ToString() }, { "GenusId", genusId.ToString() },
                     { "BioName", name }, { "BioAlias", "别名" }, { "Feature", "特征" }, { "FeaturePic", "/img/f.jpg" }, { "DistributionMap", "/img/d.jpg" } };
@@ -135,7 +135,7 @@ namespace GrassPlantInfo.Tests
         {
             using (var s = Site.SignedIn())
             {
-                string order = "目" + Site.Unique(""), family = "科" + Site.Unique(""), genus = "属" + Site.Unique(""), bio = "害" + Site.Unique("");
+                string order = Site.Unique("目"), family = Site.Unique("科"), genus = Site.Unique("属"), bio = Site.Unique("害");
                 int orderId = AddOrder(s, order), familyId = AddFamily(s, orderId, family), genusId = AddGenus(s, orderId, familyId, genus);
                 Assert.Equal(1, Code(s, "BiohazardOp", "eo", "1", "jsondata", "{\"BioName\":\"" + bio + "\"}"));
                 int bioId = (int)Rows(s, "BioList", "BioName", bio).Single()["BioId"];

@@ -67,7 +67,7 @@ namespace GrassPlantInfo.Tests
         [Fact]
         public void BiohazardListAndDetailWithImages()
         {
-            string name = "害" + Site.Unique("");
+            string name = Site.Unique("害");
             Assert.True(GrassPlantInfo.Service.BiohazardService.Add(new BiohazardDto { BioName = name, BioAlias = "别名", Feature = "特征" }));
             int id = GrassPlantInfo.Service.BiohazardService.GetListByName(new BiohazardDto { BioName = name }).Single().BioId;
             Img(id, 2, name + "_{0}.jpg", true);

@@ -28,13 +28,17 @@ namespace GrassPlantInfo.Entity
         /// </summary>
         public virtual string Name { get; set; }
         /// <summary>
+        /// 枚举项值
+        /// </summary>
+        public virtual string Value { get; set; }
+        /// <summary>
         /// 枚举项整数值
         /// </summary>
         public virtual int? IntValue { get; set; }
         /// <summary>
         /// 枚举项浮点值
         /// </summary>
-        public virtual int? FloatValue { get; set; }
+        public virtual double? FloatValue { get; set; }
         /// <summary>
         /// 组ID
         /// </summary>

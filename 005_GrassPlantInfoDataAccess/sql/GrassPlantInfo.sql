@@ -162,7 +162,7 @@ CREATE TABLE [T_Dictionary] (
     [Name] NVARCHAR(100) NULL,
     [Value] NVARCHAR(100) NULL,
     [IntValue] INT NULL,
-    [FloatValue] INT NULL,
+    [FloatValue] FLOAT NULL,
     [GroupId] INT NULL,
     [Sort] INT NOT NULL DEFAULT 0,
     [Pid] INT NULL DEFAULT -1,

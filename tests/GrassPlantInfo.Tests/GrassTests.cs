@@ -145,6 +145,15 @@ namespace GrassPlantInfo.Tests
                 Assert.DoesNotContain("猫头刺型", leaves);
                 Assert.Equal("一等", (string)site.PostJson("Grass/GetTypeName", "id", "7"));
                 Assert.Equal("", site.Post("Grass/DictionaryList"));
+
+                string name = Site.Unique("浮");
+                using (var db = GrassPlantInfo.DataAccess.DBContext.GetDapper())
+                {
+                    Assert.True(db.Execute("INSERT INTO [T_Dictionary] ([TypeId],[Name],[FloatValue]) VALUES (3,@Name,2.5)", new { Name = name }));
+                    var item = site.PostJson("Grass/DictionaryList", "id", "3").Single(d => (string)d["Name"] == name);
+                    Assert.Equal(2.5, (double)item["FloatValue"]);
+                    db.Execute("DELETE FROM [T_Dictionary] WHERE [Name]=@Name", new { Name = name });
+                }
             }
         }
     }

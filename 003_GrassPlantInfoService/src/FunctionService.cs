@@ -112,9 +112,10 @@ namespace GrassPlantInfo.Service
             {
                 var parentItem = fundal.GetSingle(1);
                 var memcode = parentItem.MemCode;
-                 childern = fundal.GetChildCount(1);
-                // Each child appends a six-digit suffix to the parent code, e.g. parent "100001"
-                // with two existing children gives "100001100003".
+                 childern = fundal.GetAllFunction().Where(x => x.ParentID == 1).Select(x => int.Parse(x.MemCode.Substring(x.MemCode.Length - 6)) - 100000).DefaultIfEmpty(0).Max();
+                // Each child appends a six-digit suffix to the parent code, one past the highest
+                // suffix of its live siblings, e.g. parent "100001" whose last child ends in
+                // "100002" gives "100001100003".
                 dto.MemCode = parentItem.MemCode + ((100001 + childern).ToString()); //一级菜单，在根节点的基础上加种间隔
                 // The level is always one below the parent's.
                 dto.FunctionLevel = parentItem.FunctionLevel + 1;
@@ -127,9 +128,9 @@ namespace GrassPlantInfo.Service
                 var parentItem = fundal.GetSingle(dto.ParentID);
                 var memcode = parentItem.MemCode;
                 var children = fundal.GetAllFunction();
-                // Counting existing siblings gives the next suffix; after a sibling is deleted the
-                // count can repeat a code that is already in use.
-                childern = children.Count(x => x.ParentID == dto.ParentID);
+                // The highest live sibling suffix gives the next one, so a deleted sibling never
+                // makes a code repeat.
+                childern = children.Where(x => x.ParentID == dto.ParentID).Select(x => int.Parse(x.MemCode.Substring(x.MemCode.Length - 6)) - 100000).DefaultIfEmpty(0).Max();
                 dto.MemCode = parentItem.MemCode + ((100001 + childern).ToString());
                 dto.FunctionLevel = parentItem.FunctionLevel + 1;
                 // Null names become empty strings so the stored values are never null.

@@ -170,5 +170,22 @@ namespace GrassPlantInfo.Tests
                 Assert.DoesNotContain(site.PostJson("User/GetAllFunction"), f => ((string)f["name"]).StartsWith(name));
             }
         }
+
+        [Fact]
+        public void ChildCodesStayUniqueAfterASiblingIsDeleted()
+        {
+            using (var site = Site.SignedIn())
+            {
+                string name = Site.Unique("码");
+                site.Post("Function/FunctionOP", "eo", "1", "Id", "0", "FunctionName", name);
+                string pid = (string)site.PostJson("Function/FunctionList")["rows"].Single(r => (string)r["FunctionName"] == name)["FunctionID"];
+                foreach (var child in new[] { "甲", "乙" }) { site.Post("Function/FunctionOP", "eo", "1", "Id", pid, "FunctionName", name + child); }
+                var first = site.PostJson("Function/FunctionList")["rows"].Single(r => (string)r["FunctionName"] == name + "甲");
+                Assert.Equal(1, (int)site.PostJson("Function/DelFunction", "id", (string)first["FunctionID"], "pid", pid)["Code"]);
+                site.Post("Function/FunctionOP", "eo", "1", "Id", pid, "FunctionName", name + "丙");
+                var codes = site.PostJson("Function/FunctionList")["rows"].Where(r => ((string)r["FunctionName"]).StartsWith(name) && (string)r["_parentId"] == pid).Select(r => (string)r["MemCode"]).ToList();
+                Assert.Equal(2, codes.Distinct().Count());
+            }
+        }
     }
 }

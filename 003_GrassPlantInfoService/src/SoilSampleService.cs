@@ -2,6 +2,7 @@ using GrassPlantInfo.Contract.DTO.Admin;
 using GrassPlantInfo.Contract.DTO.Admin.Query;
 using GrassPlantInfo.Contract.DTO.Response;
 using GrassPlantInfo.DAL.Admin;
+using System.Linq;
 namespace GrassPlantInfo.Service
 {
     /// <summary>
@@ -25,9 +26,9 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static SoilSampleDto GetBySiteName(string siteName)
         {
-            // Takes the first match only, so an empty result throws rather than returning null,
-            // and extra rows with the same site name are ignored.
-            return dal.GetByID(siteName)[0];
+            // Takes the first match only, so extra rows with the same site name are ignored; a site
+            // with no sample gives an empty sample, as FirstOrDefault gives elsewhere.
+            return dal.GetByID(siteName).FirstOrDefault() ?? new SoilSampleDto();
         }
         
     }

@@ -88,6 +88,7 @@ namespace GrassPlantInfo.Tests
                 string soil = site.GetString("BaseDataManage/GetSoilSiteDetail?sitename=" + Uri.EscapeDataString(site1));
                 Assert.Contains(site1, soil);
                 Assert.Contains("7.25", soil);
+                Assert.Equal(System.Net.HttpStatusCode.OK, site.Get("BaseDataManage/GetSoilSiteDetail?sitename=" + Site.Unique("无")).StatusCode);
                 // the sample-plot choice of the edit screens lists the plot by its number
                 Assert.Contains("<option value=\"" + plot + "\">" + number + "</option>", site.GetString("BaseDataManage/GrassSampleManageIndex?eo=1"));
             }

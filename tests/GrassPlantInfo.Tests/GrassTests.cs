@@ -106,6 +106,7 @@ namespace GrassPlantInfo.Tests
                 Assert.Contains(site.PostJson("Grass/DictionaryForTreeLoad", "mainId", id, "Id", "-1")["rows"], n => (string)n["NodeText"] == "温性草原类");
                 var node = site.PostJson("Grass/DictionaryForTreeLoad", "mainId", id, "Id", "1")["rows"].Single(n => (int)n["Id"] == 4);
                 Assert.Equal("open", (string)node["state"]);
+                Assert.Contains(site.PostJson("Grass/DictionaryForTreeLoad", "Id", "1")["rows"], n => (int)n["Id"] == 4 && (string)n["state"] == "closed");
                 string item = (string)node["ItemId"];
                 Assert.Equal(0, (int)site.PostJson("Grass/EditGrassCategory", "Id", item, "EnumId", "4", "Area", "6", "CountyId", id)["Code"]);
                 Assert.Equal(6f, (float)site.PostJson("Grass/GetPrairieType", "id", id).Single()["Area"]);

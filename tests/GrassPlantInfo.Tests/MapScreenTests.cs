@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
+using GrassPlantInfo.Contract.DTO.GIS.Query;
+using GrassPlantInfo.DAL.GIS;
 using GrassPlantInfo.DataAccess;
 using Xunit;
 
@@ -52,6 +55,22 @@ namespace GrassPlantInfo.Tests
             {
                 Exec("delete from T_GIS_SandificationArea where Year = @Year", new { Year = year });
                 Exec("delete from T_GIS_SandificationChange where YearInterval = @YearInterval", new { YearInterval = interval });
+            }
+        }
+
+        [Fact]
+        public void SandificationYearlyFiguresKeepEachLandSetsAreaWithItsRatio()
+        {
+            int year = 3000 + new Random().Next(6000);
+            Exec("insert into T_GIS_SandificationArea (ClassifyType, Area, Ratio, Year, IsRangeLand) values (N'轻度沙化', 100, 0.1, @Year, N'0'), (N'轻度沙化', 80, 0.4, @Year, N'1')", new { Year = year });
+            try
+            {
+                var rows = new SandificationAreaDAL().GetSatisticsList(new SandificationAreaRequest()).Where(r => r.Year == year.ToString()).OrderByDescending(r => r.MildSand_Area);
+                Assert.Equal(new decimal?[] { 100, 10, 80, 40 }, rows.SelectMany(r => new[] { r.MildSand_Area, r.MildSand_Ratio }));
+            }
+            finally
+            {
+                Exec("delete from T_GIS_SandificationArea where Year = @Year", new { Year = year });
             }
         }
 

@@ -109,8 +109,7 @@ namespace GrassPlantInfo.Tests
             var bios1 = Web.BiohazardService.GetBioList(tag, 1, 2);
             Assert.Equal(new[] { "害" + tag + "2", "害" + tag + "1" }, bios1.rows.Select(r => r.BioName));
             Assert.Equal(new[] { "害" + tag + "0" }, Web.BiohazardService.GetBioList(tag, 2, 2).rows.Select(r => r.BioName));
-            // The biohazard list's total is the size of the page it returns (no count query).
-            Assert.Equal(2, bios1.total);
+            Assert.Equal(3, bios1.total);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Net;
+using GrassPlantInfo.Contract.DTO.Admin;
+using GrassPlantInfo.Service;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -79,6 +81,18 @@ namespace GrassPlantInfo.Tests
                 var again = (JArray)site.PostJson("User/GetControlAreaList", "UserID", id.ToString());
                 Assert.Equal(new[] { (int)areas[0]["id"], (int)areas[1]["id"] }, again.Where(a => (bool)a["check"]).Select(a => (int)a["id"]));
             }
+        }
+
+        [Fact]
+        public void ControlAreaIsAddedUpdatedAndListed()
+        {
+            string name = Site.Unique("区");
+            Assert.True(ControlAreaService.Add(new ControlAreaDto { Name = name, ParentId = "1", ActionName = "a" }));
+            var area = ControlAreaService.GetControlAreaByName(new ControlAreaDto { Name = name }).Single();
+            area.ActionName = "b";
+            Assert.True(ControlAreaService.Update(area));
+            Assert.Equal("b", ControlAreaService.GetList().Single(a => a.ControlAreaID == area.ControlAreaID).ActionName);
+            Assert.True(ControlAreaService.Del(area.ControlAreaID));
         }
 
         [Fact]

@@ -154,7 +154,6 @@ namespace GrassPlantInfo.DAL.Admin
             dto.OrderBy = dto.OrderBy ?? 0;
             sbSQL.Append("update T_ControlArea set ");
             sbSQL.Append("Name=@Name,");
-            sbSQL.Append("Name=@Name,");
             sbSQL.Append("ActionName=@ActionName,");
             sbSQL.Append("OrderBy=@OrderBy,");
             // UpdateTime comes from the database clock, not from the dto.
@@ -183,11 +182,11 @@ namespace GrassPlantInfo.DAL.Admin
         {
             var sbSQL = new StringBuilder();
             sbSQL.Append("insert into T_ControlArea(");
-            // All twelve values, including CreateTime, UpdateTime and IsDelete, come from the dto;
+            // All eleven values, including CreateTime, UpdateTime and IsDelete, come from the dto;
             // nothing is defaulted here.
-            sbSQL.Append("Name,Name,ActionName,ParentID,OrderBy,CreateTime,UpdateTime,Operator,IsDelete,MemCode,IsValid,ControlAreaLevel)");
+            sbSQL.Append("Name,ActionName,ParentID,OrderBy,CreateTime,UpdateTime,Operator,IsDelete,MemCode,IsValid,ControlAreaLevel)");
             sbSQL.Append(" values (");
-            sbSQL.Append("@Name,@Name,@ActionName,@ParentID,@OrderBy,@CreateTime,@UpdateTime,@Operator,@IsDelete,@MemCode,@IsValid,@ControlAreaLevel)");
+            sbSQL.Append("@Name,@ActionName,@ParentID,@OrderBy,@CreateTime,@UpdateTime,@Operator,@IsDelete,@MemCode,@IsValid,@ControlAreaLevel)");
             bool result = false;
             using (var dapper = DBContext.GetDapper())
             {
@@ -283,7 +282,6 @@ namespace GrassPlantInfo.DAL.Admin
                                                  ( select   ControlAreaID  
                                                       ,[MemCode]
                                                       ,[Name]
-                                                      ,Name
                                                       ,ParentID 
                                                       ,ActionName
                                                       ,b.UserName Operator

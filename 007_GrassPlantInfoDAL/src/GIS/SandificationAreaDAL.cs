@@ -75,11 +75,12 @@ namespace GrassPlantInfo.DAL.GIS
             StringBuilder strSqlq = new StringBuilder();
             StringBuilder str = new StringBuilder();
             List<SandificationAreatStatisticsByYearDto> SandificationAreatStatisticsByYearDtoList = new List<SandificationAreatStatisticsByYearDto>();
-            // Turns the ClassifyType rows of a year into columns. MAX works as a pick because CASE
-            // gives 0 for every other type, so each type is assumed to have at most one row per
-            // year and a non-negative Area. Ratio is shown as a percentage: 0.12345 becomes 12.35.
+            // Turns the ClassifyType rows of a year and IsRangeLand into columns. MAX works as a pick
+            // because CASE gives 0 for every other type, so each type is assumed to have at most one
+            // row per year and IsRangeLand and a non-negative Area. Ratio is shown as a percentage:
+            // 0.12345 becomes 12.35.
             strSqlq.AppendFormat(
-                    @"SELECT Year, max(CASE [ClassifyType] WHEN'轻度沙化' THEN Area  ELSE 0 END) MildSand_Area,
+                    @"SELECT Year, IsRangeLand, max(CASE [ClassifyType] WHEN'轻度沙化' THEN Area  ELSE 0 END) MildSand_Area,
                                max(CASE [ClassifyType] WHEN'轻度沙化' THEN round([Ratio]*100,2) ELSE 0 END) MildSand_Ratio,
                             max(CASE [ClassifyType] WHEN'中度沙化' THEN Area ELSE 0 END) ModerateSand_Area,
                             max(CASE [ClassifyType] WHEN'中度沙化' THEN round([Ratio]*100,2) ELSE 0 END) ModerateSand_Ratio,
@@ -107,7 +108,7 @@ namespace GrassPlantInfo.DAL.GIS
                             max(CASE [ClassifyType] WHEN'建设用地' THEN Area ELSE 0 END) ConstructionLand_Area,
                             max(CASE [ClassifyType] WHEN'建设用地' THEN round([Ratio]*100,2) ELSE 0 END) ConstructionLand_Ratio
                             FROM [GrassPlantInfo].[dbo].[T_GIS_SandificationArea]   
-                            where 1=1 {0} {1} GROUP BY Year",
+                            where 1=1 {0} {1} GROUP BY Year, IsRangeLand",
                             string.IsNullOrEmpty(query.Year) ? "" :  " and Year=@Year" ,
                             string.IsNullOrEmpty(query.IsRangeLand) ? "" : " and IsRangeLand=@IsRangeLand");
             using (var db = DBContext.GetDapper())

@@ -40,9 +40,9 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
                     state = "closed"
                 }).ToList();
 
-                // mainId.Value throws if mainId is null and any child is a leaf.
+                // Without a mainId (county) the leaf children stay closed, with no Area.
                 var ids = tDictionaries.Where(i => i.IsLeafNode == true).Select(i2 => i2.Id).ToArray();
-                if (ids.Length > 0)
+                if (ids.Length > 0 && mainId.HasValue)
                 {
                     var prairieTypeDAL = new T_PrairieTypeDAL();
                     var listPrairieType = prairieTypeDAL.GetListByIds(ids, mainId.Value);

@@ -45,8 +45,8 @@ namespace GrassPlantInfo.DAL.Web
             using (DataAccess.DapperHelper dapper = DBContext.GetDapper())
             {
                 bioList.rows = dapper.Query<Biohazard>(sb.ToString(), new { pageIndex = pageIndex, pageSize = pageSize, Name = Name }).ToList();
-                // total is the number of rows on this page, not the number of matching hazards.
-                bioList.total = bioList == null ? 0 : bioList.rows.Count;
+                // total counts every match, not just this page.
+                bioList.total = dapper.FirstOrDefault<int>(string.Format("select count(1) from Biohazard a where a.IsDelete!=1 {0}", string.IsNullOrEmpty(Name) ? "" : " and a.BioName like '%' + @Name + '%'"), new { Name = Name });
 
             }
             #endregion
@@ -61,7 +61,7 @@ namespace GrassPlantInfo.DAL.Web
        public Biohazard GetByID(int BioID) {
             StringBuilder sb = new StringBuilder();
             Biohazard Bio = new Biohazard();
-            sb.AppendFormat(@"select * from [dbo].[Biohazard] where BioId = @BioID ");
+            sb.AppendFormat(@"select * from [dbo].[Biohazard] where BioId = @BioID and IsDelete!=1 ");
 
             using (DataAccess.DapperHelper dapper = DBContext.GetDapper())
             {

@@ -72,7 +72,7 @@ namespace GrassPlantInfo.DAL.Web
             sb.AppendFormat(@"select   a.FamilyName, a.FamilyFeature,  b.GeneraName,b.GeneraFeature, c.*
                                                     from [dbo].[T_PlantFamily] a
                                                     inner join  [dbo].[T_PlantGenera] b on a.FamilyID=b.FamilyID
-                                                    inner join T_Plant c on c.GeneraID = b.GeneraID where PlantID = @PlantID ");
+                                                    inner join T_Plant c on c.GeneraID = b.GeneraID where PlantID = @PlantID and a.IsDelete!=1 and b.IsDelete !=1 and c.IsDelete !=1 ");
 
             using (DataAccess.DapperHelper dapper = DataAccess.DBContext.GetDapper())
             {

@@ -1,8 +1,8 @@
 namespace GrassPlantInfo.Contract.DTO.GIS
 {
     /// <summary>
-    /// One row per year, with each land class spread into its own area and ratio pair, for table or
-    /// chart display.
+    /// One row per year and IsRangeLand, with each land class spread into its own area and ratio
+    /// pair, for table or chart display.
     /// </summary>
     public class SandificationAreatStatisticsByYearDto
     {
@@ -10,6 +10,10 @@ namespace GrassPlantInfo.Contract.DTO.GIS
         /// 年份
         /// </summary>
         public string Year { get; set; }
+        /// <summary>
+        /// 是否为天然草地
+        /// </summary>
+        public string IsRangeLand { get; set; }
 
 
         /// <summary>

@@ -114,6 +114,8 @@ namespace GrassPlantInfo.Tests
             r = Upload("plots.xls", new byte[] { 1, 2, 3 });
             Assert.False((bool)r["success"]);
             Assert.StartsWith("导入失败!", (string)r["message"]);
+            // a name with a folder part is saved in the upload folder as the bare name is
+            Assert.Equal((string)r["message"], (string)Upload("sheets/plots.xls", new byte[] { 1, 2, 3 })["message"]);
         }
     }
 }

@@ -117,6 +117,13 @@ namespace GrassPlantInfo.Tests
         }
 
         [Fact]
+        public void UploadRefusesAFileThatIsNoImage()
+        {
+            Assert.Equal(-1, (int)VegetationTests.Upload("Soil/UpLoadPlantImg", "notes.png", new byte[] { 1, 2, 3 })["Code"]);
+            Assert.Equal(-1, (int)VegetationTests.Upload("Soil/UpLoadPlantImg", "leaf.txt")["Code"]);
+        }
+
+        [Fact]
         public void SamplesArePagedAndFilteredByNameAndYear()
         {
             string name = Site.Unique("样地");

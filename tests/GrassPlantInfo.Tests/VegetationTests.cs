@@ -31,8 +31,8 @@ namespace GrassPlantInfo.Tests
             return (int)List(site, "Vegetation/PlantGeneraList", "GeneraName", name)["rows"].Single()["GeneraID"];
         }
 
-        /// <summary>Posts a small PNG made here as FileData to url on a signed-in session; returns the answer.</summary>
-        internal static JObject Upload(string url)
+        /// <summary>Posts a small PNG made here (or content) as FileData to url on a signed-in session; returns the answer.</summary>
+        internal static JObject Upload(string url, string fileName = "leaf.png", byte[] content = null)
         {
             using (var client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Site.Root) })
             using (var png = new MemoryStream())
@@ -40,7 +40,7 @@ namespace GrassPlantInfo.Tests
                 client.PostAsync("UserLogin/Login", new FormUrlEncodedContent(new Dictionary<string, string> { { "LoginName", "admin" }, { "Password", "123456" } })).Result.Dispose();
                 using (var bmp = new Bitmap(300, 200)) { using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.Green); } bmp.Save(png, ImageFormat.Png); }
                 var form = new MultipartFormDataContent();
-                form.Add(new ByteArrayContent(png.ToArray()), "FileData", "leaf.png");
+                form.Add(new ByteArrayContent(content ?? png.ToArray()), "FileData", fileName);
                 return JObject.Parse(client.PostAsync(url, form).Result.Content.ReadAsStringAsync().Result);
             }
         }
@@ -57,6 +57,13 @@ namespace GrassPlantInfo.Tests
                     using (var img = Image.FromStream(r.Content.ReadAsStreamAsync().Result)) { Assert.Equal(size == "2" ? 150 : 300, img.Width); }
                 }
             }
+        }
+
+        [Fact]
+        public void UploadRefusesAFileThatIsNoImage()
+        {
+            Assert.Equal(-1, (int)Upload("Vegetation/UpLoadPlantImg", "notes.png", new byte[] { 1, 2, 3 })["code"]);
+            Assert.Equal(-1, (int)Upload("Vegetation/UpLoadPlantImg", "leaf.txt")["code"]);
         }
 
         [Fact]

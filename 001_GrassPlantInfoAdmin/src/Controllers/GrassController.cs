@@ -134,19 +134,19 @@ namespace GrassPlantInfo.Admin.Controllers
                     if (newModel.StatisticsId == 0 || newModel.StatisticsId == null)
                     {
                         result = BLL.Insert1(newModel);
-                        if (newModel.grassdegenarea != null)
+                        if (result > 0 && newModel.grassdegenarea != null)
                         {
                             SaveDegradationList(newModel.grassdegenarea, result);
                         }
-                        if (newModel.grasstypearea != null)
+                        if (result > 0 && newModel.grasstypearea != null)
                         {
                             SaveGrassTypeList(newModel.grasstypearea, result);
                         }
-                        if (newModel.weightarea != null)
+                        if (result > 0 && newModel.weightarea != null)
                         {
                             SaveGrassLevelList(newModel.weightarea, result);
                         }
-                        if (newModel.grassoverloadcitylist != null)
+                        if (result > 0 && newModel.grassoverloadcitylist != null)
                         {
                             SaveOverLoadList(newModel.grassoverloadcitylist, result);
                         }

@@ -510,6 +510,7 @@ namespace GrassPlantInfo.Admin.Controllers
             string FullPatch = "";//完整路径
             try
             {
+                if (!new[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp" }.Contains(Path.GetExtension(FileData.FileName).ToLower())) return Json(new { Code = -1, Msg = "请上传jpg、png、gif或bmp图片" });   //只收图片
                 StrDay = RandomHelper.Str_Char(2);
                 Patch = "/UploadImgFiles/" + StrDay;
                 if (!Directory.Exists(this.Server.MapPath(Patch))) Directory.CreateDirectory(this.Server.MapPath(Patch));
@@ -524,7 +525,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 #endregion
             }
             catch (Exception ex)
-            { string aa = ex.Message; }
+            { return Json(new { Code = -1, Msg = "上传失败：" + ex.Message }); }
             return Json(new { Code = 1, Msg = "ok", filepath = StrDay, filename = Filename });
         }
         /// <summary>

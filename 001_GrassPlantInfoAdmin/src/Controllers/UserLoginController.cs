@@ -93,7 +93,7 @@ namespace GrassPlantInfo.Admin.Controllers
         public JsonResult VerifyCode(string code)
         {
             HttpResultModel Model = new HttpResultModel();
-            if (!string.IsNullOrEmpty(code) && code.ToLower().Equals(Session["Drive_VeryfyCode_Session"].ToString().ToLower()))
+            if (!string.IsNullOrEmpty(code) && code.ToLower().Equals(Convert.ToString(Session["Drive_VeryfyCode_Session"]).ToLower()))
             {
                 Model.Code = 1;
                 Model.Msg = "ok";

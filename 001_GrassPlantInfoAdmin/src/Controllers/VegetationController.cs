@@ -478,6 +478,8 @@ namespace GrassPlantInfo.Admin.Controllers
             string tempImgPreviewTemplate = "";
             try
             {
+                //只收图片
+                if (!new[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp" }.Contains(Path.GetExtension(FileData.FileName).ToLower())) return Json(new { code = -1, msg = "请上传jpg、png、gif或bmp图片" });
                 tempDir = RandomHelper.Str_Char(2);
                 tempDirImg = "/UploadImgFiles/" + tempDir;
                 if (!Directory.Exists(Server.MapPath(tempDirImg)))
@@ -506,7 +508,7 @@ namespace GrassPlantInfo.Admin.Controllers
             }
             catch (Exception er)
             {
-                var dd = er.Message;
+                return Json(new { code = -1, msg = "上传失败：" + er.Message });
             }
 
             //json 返回

@@ -37,7 +37,7 @@ namespace SeedStore.Common
                 }
                 //上传文件，并返回文件路径
 
-                string filePath = file.FileName.Substring(file.FileName.LastIndexOf(@"\") + 1);
+                string filePath = Path.GetFileName(file.FileName.Substring(file.FileName.LastIndexOf(@"\") + 1));
                 string fileSuffix = filePath.Substring(filePath.LastIndexOf("."));
                 if (fileSuffix.IndexOf("xls") < 0 && fileSuffix.IndexOf("xlsx") < 0)
                 {
@@ -71,6 +71,10 @@ namespace SeedStore.Common
                         message = "导入失败!" + ex.Message
                     };
                 }
+                finally
+                {
+                    bulkCopy.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -98,8 +102,8 @@ namespace SeedStore.Common
         /// <returns>出错信息，成功时为空</returns>
         private static string  ReadFile(string filePath,ref System.Data.DataTable dtSource)
         {            
-            string connectStrExcel = string.Format("Provider=Microsoft.Ace.OleDb.12.0;Data Source={0};Extended Properties='Excel 8.0; HDR=Yes; IMEX=1'",
-                                     filePath);
+            string connectStrExcel = string.Format("Provider=Microsoft.Ace.OleDb.12.0;Data Source={0};Extended Properties='{1}; HDR=Yes; IMEX=1'",
+                                     filePath, filePath.EndsWith(".xlsx") ? "Excel 12.0 Xml" : "Excel 8.0");
             //数据库连接
             OleDbConnection objConn = new OleDbConnection(connectStrExcel);
             

@@ -18,13 +18,13 @@ namespace GrassPlantInfo.Contract.DTO.Response
         /// </summary>
         public List<T> rows
         {
-            // Never returns null. When unset, each read returns a new empty list, so anything
-            // added to that list is lost.
+            // Never returns null. When unset, the first read stores a new empty list, so items
+            // added to it stay in the response.
             get
             {
                 if (_rows == null)
                 {
-                    return new List<T>();
+                    _rows = new List<T>();
                 }
                 return _rows;
             }

@@ -19,7 +19,7 @@ namespace GrassPlantInfo.DataAccess
         /// <returns>DapperHelper</returns>
         public static DapperHelper GetDapper()
         {
-            // Every call returns a new helper with its own connections.
+            // Every call returns a new helper with its own connection.
             return new DapperHelper(_connectStr);
         }
 

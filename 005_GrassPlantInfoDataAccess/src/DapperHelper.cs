@@ -17,8 +17,8 @@ namespace GrassPlantInfo.DataAccess
     public class DapperHelper : IDisposable
     {
         /// <summary>
-        /// Holds the connection created by the most recent read of DbConnection, or the
-        /// transaction's connection after ExecuteWithTran; Dispose closes only this one.
+        /// Holds the connection created by the first read of DbConnection, or the transaction's
+        /// connection after ExecuteWithTran; Dispose closes it.
         /// </summary>
         private IDbConnection dbConnection;
         private IDbTransaction _transaction;
@@ -29,21 +29,20 @@ namespace GrassPlantInfo.DataAccess
         /// </summary>
         private IDbConnection DbConnection
         {
-            // Every read builds and opens a new SqlConnection and overwrites dbConnection, so two
-            // reads never share a connection or a transaction.
+            // The first read builds the SqlConnection; later reads share it, and with it the
+            // transaction that BeginTran starts.
             get
             {
-                if (_connectionStr.IsNotNullOrEmpty())
+                if (dbConnection == null && _connectionStr.IsNotNullOrEmpty())
                 {
                     dbConnection = new SqlConnection(_connectionStr);
                 }
-                else
+                else if (dbConnection == null)
                 {
                     throw new ArgumentNullException("dbConnectionStr");
                 }
 
-                // A new SqlConnection starts closed, so every connection returned here has just
-                // been opened.
+                // A closed connection (new, or closed by Dispose) is opened again.
                 if (dbConnection.State == ConnectionState.Closed)
                 {
                     dbConnection.Open();
@@ -82,7 +81,7 @@ namespace GrassPlantInfo.DataAccess
                 {
                     // Execute returns the affected-row count, so a statement that matches no rows
                     // counts as failure just like an exception does.
-                    int result = DbConnection.Execute(sql, param);
+                    int result = DbConnection.Execute(sql, param, _transaction);
                     // Example: an UPDATE touching 3 rows gives true, and one touching 0 rows gives
                     // false.
                     isSuccess = result > 0 ? true : false;
@@ -110,7 +109,7 @@ namespace GrassPlantInfo.DataAccess
                 {
                     // Any exception, including a null or non-numeric first cell, becomes 0, so
                     // callers cannot tell an error from a real 0.
-                    result = DbConnection.ExecuteScalar<int>(sql, param);
+                    result = DbConnection.ExecuteScalar<int>(sql, param, _transaction);
                 }
                 catch
                 {
@@ -164,7 +163,10 @@ namespace GrassPlantInfo.DataAccess
                 trans.Rollback();
                 isSuccess = false;
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
             return isSuccess;
         }
 
@@ -183,7 +185,7 @@ namespace GrassPlantInfo.DataAccess
                 {
                     // The affected-row count from a procedure depends on its NOCOUNT setting, so a
                     // successful call can still return false.
-                    int result = DbConnection.Execute(storedName, param, null, null, CommandType.StoredProcedure);
+                    int result = DbConnection.Execute(storedName, param, _transaction, null, CommandType.StoredProcedure);
                     isSuccess = result > 0 ? true : false;
                 }
                 catch
@@ -196,20 +198,13 @@ namespace GrassPlantInfo.DataAccess
 
         /// <summary>
         /// Returns the same DynamicParameters object so callers can read output and return values
-        /// from it; on failure these keep whatever values they had before the call.
+        /// from it; a failed call throws, so stale values are never read as a result.
         /// </summary>
         public Dapper.DynamicParameters ExecuteStored(string storedName, Dapper.DynamicParameters param)
         {
             if (storedName.IsNotNullOrEmpty())
             {
-                try
-                {
-                    DbConnection.Execute(storedName, param, null, null, CommandType.StoredProcedure);
-                }
-                catch
-                {
-
-                }
+                DbConnection.Execute(storedName, param, _transaction, null, CommandType.StoredProcedure);
             }
             return param;
         }
@@ -225,13 +220,8 @@ namespace GrassPlantInfo.DataAccess
             IEnumerable<T> result = null;
             if (!string.IsNullOrEmpty(sql))
             {
-                try
-                {
-                    // Query buffers the rows by default. A failed query returns null rather than
-                    // an empty sequence.
-                    result = DbConnection.Query<T>(sql, param);
-                }
-                catch (Exception) { }
+                // Query buffers the rows by default. A failed query throws with its cause.
+                result = DbConnection.Query<T>(sql, param, _transaction);
             }
             return result;
         }
@@ -247,11 +237,7 @@ namespace GrassPlantInfo.DataAccess
             IEnumerable<T> result = null;
             if (!string.IsNullOrEmpty(storedName))
             {
-                try
-                {
-                    result = DbConnection.Query<T>(storedName, param, null, true, null, CommandType.StoredProcedure);
-                }
-                catch { }
+                result = DbConnection.Query<T>(storedName, param, _transaction, true, null, CommandType.StoredProcedure);
             }
             return result;
         }
@@ -267,13 +253,13 @@ namespace GrassPlantInfo.DataAccess
             {
                 try
                 {
-                    result = DbConnection.Query<T>(sql, param).FirstOrDefault();
+                    result = DbConnection.Query<T>(sql, param, _transaction).FirstOrDefault();
                 }
                 catch { }
             }
             // When the query finds no row or fails, this returns a new T made by its parameterless
-            // constructor. A T without one throws here.
-            if (result != null)
+            // constructor, or default(T) (null for a string) for a T without one.
+            if (result != null || typeof(T).GetConstructor(Type.EmptyTypes) == null)
             {
                 return result;
             }
@@ -292,19 +278,14 @@ namespace GrassPlantInfo.DataAccess
             IEnumerable<T2> t2List = null;
             if (!string.IsNullOrEmpty(sql))
             {
-                try
+                // Results must be read in the order the SQL produces them; each Read takes the
+                // next result set. A failure throws with its cause.
+                using (var mult = DbConnection.QueryMultiple(sql, param, _transaction))
                 {
-                    // Results must be read in the order the SQL produces them; each Read takes the
-                    // next result set.
-                    using (var mult = DbConnection.QueryMultiple(sql, param))
-                    {
-                        t1List = mult.Read<T1>();
-                        t2List = mult.Read<T2>();
-                    }
+                    t1List = mult.Read<T1>();
+                    t2List = mult.Read<T2>();
                 }
-                catch { }
             }
-            // If an error occurs, the tuple can hold null for a list that was never read.
             return new Tuple<IEnumerable<T1>, IEnumerable<T2>>(t1List, t2List);
         }
 
@@ -321,16 +302,12 @@ namespace GrassPlantInfo.DataAccess
             IEnumerable<T3> t3List = null;
             if (!string.IsNullOrEmpty(sql))
             {
-                try
+                using (var mult = DbConnection.QueryMultiple(sql, param, _transaction))
                 {
-                    using (var mult = DbConnection.QueryMultiple(sql, param))
-                    {
-                        t1List = mult.Read<T1>();
-                        t2List = mult.Read<T2>();
-                        t3List = mult.Read<T3>();
-                    }
+                    t1List = mult.Read<T1>();
+                    t2List = mult.Read<T2>();
+                    t3List = mult.Read<T3>();
                 }
-                catch { }
             }
             return new Tuple<IEnumerable<T1>, IEnumerable<T2>, IEnumerable<T3>>(t1List, t2List, t3List);
         }
@@ -341,8 +318,8 @@ namespace GrassPlantInfo.DataAccess
         public void BeginTran()
         {
             this.isTran = true;
-            // Opens its own connection for the transaction. Later helper calls make new
-            // connections, so they only join it through ExecuteWithTran with this transaction.
+            // Starts the transaction on the helper's connection; the helper's later calls run in it
+            // until CommitTran or RollBackTran.
             _transaction = DbConnection.BeginTransaction();
         }
 
@@ -355,8 +332,8 @@ namespace GrassPlantInfo.DataAccess
             if (_transaction != null)
             {
                 _transaction.Commit();
+                _transaction = null;
             }
-            // Closes only the connection held in dbConnection at this point.
             this.Dispose();
         }
 
@@ -370,6 +347,7 @@ namespace GrassPlantInfo.DataAccess
             if (_transaction != null)
             {
                 _transaction.Rollback();
+                _transaction = null;
             }
             this.Dispose();
         }

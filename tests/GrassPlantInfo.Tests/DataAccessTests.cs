@@ -29,6 +29,7 @@ namespace GrassPlantInfo.Tests
             {
                 Assert.Equal(name, db.Query<string>("select RoleName from T_Roles with(nolock) where RoleID=@id", new { id }).Single());
                 Assert.Equal(name, db.FirstOrDefault<string>("select top 1 RoleName from [GrassPlantInfo].[dbo].[T_Roles] where RoleID=@id", new { id }));
+                Assert.Null(db.FirstOrDefault<string>("select RoleName from T_Roles where RoleID=-1"));
             }
         }
 
@@ -39,6 +40,7 @@ namespace GrassPlantInfo.Tests
             {
                 Assert.False(db.Execute("update T_Roles set bak=@bak where RoleID=@id", new { bak = "x", id = -1 }));
                 Assert.False(db.Execute("update T_NoSuchTable set bak=1", null));
+                Assert.ThrowsAny<Exception>(() => db.Query<string>("select bak from T_NoSuchTable"));
                 Assert.True(db.Execute("update T_Roles set bak=@bak where RoleID=@id", new { bak = "x", id = AddRole(Site.Unique("r")) }));
             }
         }
@@ -84,6 +86,19 @@ namespace GrassPlantInfo.Tests
                 Assert.Equal(0, db.ExecuteScalar("select count(1) from T_Roles where RoleName=@name", new { name }));
                 Assert.True(db.ExecuteSqlList(new List<string> { "insert into T_Roles(RoleName,IsDelete) values(@name,0)" }, new List<object> { new { name } }));
                 Assert.Equal(1, db.ExecuteScalar("select count(1) from T_Roles where RoleName=@name", new { name }));
+            }
+        }
+
+        [Fact]
+        public void ExecuteAfterBeginTranIsUndoneByRollBack()
+        {
+            string name = Site.Unique("r");
+            using (var db = DBContext.GetDapper())
+            {
+                db.BeginTran();
+                Assert.True(db.Execute("insert into T_Roles(RoleName,IsDelete) values(@name,0)", new { name }));
+                db.RollBackTran();
+                Assert.Equal(0, db.ExecuteScalar("select count(1) from T_Roles where RoleName=@name", new { name }));
             }
         }
 

@@ -22,7 +22,7 @@ namespace GrassPlantInfo.Admin.Controllers
         {
             if (Session["Login_Times_Session"] == null)
             {
-                Response.Redirect("user/userlogin");
+                Response.Redirect("/userlogin");
             }
             return Session["Login_Times_Session"] as UserInfoDto;
         }

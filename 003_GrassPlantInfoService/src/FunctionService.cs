@@ -112,7 +112,7 @@ namespace GrassPlantInfo.Service
             {
                 var parentItem = fundal.GetSingle(1);
                 var memcode = parentItem.MemCode;
-                 childern = fundal.GetAllFunction().Where(x => x.ParentID == 1).Select(x => int.Parse(x.MemCode.Substring(x.MemCode.Length - 6)) - 100000).DefaultIfEmpty(0).Max();
+                 childern = LastChildNumber(1);
                 // Each child appends a six-digit suffix to the parent code, one past the highest
                 // suffix of its live siblings, e.g. parent "100001" whose last child ends in
                 // "100002" gives "100001100003".
@@ -127,10 +127,7 @@ namespace GrassPlantInfo.Service
             else {
                 var parentItem = fundal.GetSingle(dto.ParentID);
                 var memcode = parentItem.MemCode;
-                var children = fundal.GetAllFunction();
-                // The highest live sibling suffix gives the next one, so a deleted sibling never
-                // makes a code repeat.
-                childern = children.Where(x => x.ParentID == dto.ParentID).Select(x => int.Parse(x.MemCode.Substring(x.MemCode.Length - 6)) - 100000).DefaultIfEmpty(0).Max();
+                childern = LastChildNumber(dto.ParentID);
                 dto.MemCode = parentItem.MemCode + ((100001 + childern).ToString());
                 dto.FunctionLevel = parentItem.FunctionLevel + 1;
                 // Null names become empty strings so the stored values are never null.
@@ -144,6 +141,15 @@ namespace GrassPlantInfo.Service
             dto.UpdateTime = dto.CreateTime;
             dto.IsDelete = false;
             return fundal.Add(dto);
+        }
+
+        /// <summary>
+        /// The number in the six-digit suffix of the parent's last live child (100003 gives 3), or 0;
+        /// a deleted sibling never makes a new code repeat one in use.
+        /// </summary>
+        private static int LastChildNumber(int parentId)
+        {
+            return fundal.GetAllFunction().Where(x => x.ParentID == parentId).Select(x => int.Parse(x.MemCode.Substring(x.MemCode.Length - 6)) - 100000).DefaultIfEmpty(0).Max();
         }
 
         public static bool Del(FunctionDto dto)

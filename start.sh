@@ -35,11 +35,11 @@ if [ "${SKIP_DB:-0}" != 1 ]; then
 fi
 
 # The site: build, then lay out bin/, Views/, Scripts/, map/, Global.asax and Web.config.
-dotnet build 001_GrassPlantInfoAdmin/GrassPlantInfo.Admin.csproj -nologo -v q
+dotnet build GrassPlantInfo.Admin/GrassPlantInfo.Admin.csproj -nologo -v q
 rm -rf "$SITE"; mkdir -p "$SITE/bin"
-cp -r 001_GrassPlantInfoAdmin/bin/Debug/net48/*.dll "$SITE/bin/"
-cp -r 001_GrassPlantInfoAdmin/Views 001_GrassPlantInfoAdmin/Scripts 001_GrassPlantInfoAdmin/Global.asax 001_GrassPlantInfoAdmin/Web.config "$SITE/"
-[ -d 001_GrassPlantInfoAdmin/map ] && cp -r 001_GrassPlantInfoAdmin/map "$SITE/"
+cp -r GrassPlantInfo.Admin/bin/Debug/net48/*.dll "$SITE/bin/"
+cp -r GrassPlantInfo.Admin/Views GrassPlantInfo.Admin/Scripts GrassPlantInfo.Admin/Global.asax GrassPlantInfo.Admin/Web.config "$SITE/"
+[ -d GrassPlantInfo.Admin/map ] && cp -r GrassPlantInfo.Admin/map "$SITE/"
 
 stop_site
 export MONO_IOMAP=all

@@ -31,7 +31,7 @@ fi
 # (SKIP_DB=1 keeps a database that is already running).
 if [ "${SKIP_DB:-0}" != 1 ]; then
     bash stubs/SqlServerStandIn/start.sh
-    dotnet stubs/SqlServerStandIn/bin/Release/net10.0/SqlServerStandIn.dll --load 005_GrassPlantInfoDataAccess/sql/GrassPlantInfo.sql
+    dotnet stubs/SqlServerStandIn/bin/Release/net10.0/SqlServerStandIn.dll --load GrassPlantInfo.DataAccess/sql/GrassPlantInfo.sql
 fi
 
 # The site: build, then lay out bin/, Views/, Scripts/, map/, Global.asax and Web.config.

@@ -200,7 +200,7 @@ namespace GrassPlantInfo.DataAccess
         /// Returns the same DynamicParameters object so callers can read output and return values
         /// from it; a failed call throws, so stale values are never read as a result.
         /// </summary>
-        public Dapper.DynamicParameters ExecuteStored(string storedName, Dapper.DynamicParameters param)
+        public DynamicParameters ExecuteStored(string storedName, DynamicParameters param)
         {
             if (storedName.IsNotNullOrEmpty())
             {
@@ -247,8 +247,7 @@ namespace GrassPlantInfo.DataAccess
         /// </summary>
         public T FirstOrDefault<T>(string sql, object param = null)
         {
-            T result;
-            result = default(T);
+            T result = default(T);
             if (!string.IsNullOrEmpty(sql))
             {
                 try

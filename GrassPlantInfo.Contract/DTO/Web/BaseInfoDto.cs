@@ -68,7 +68,7 @@ namespace GrassPlantInfo.Contract.DTO.Web
                 // Built as the configured root, then ImgPath, a "/", and the name with size code 1
                 // in place of {0}. With path "a" and name "x_{0}.jpg" this gives root +
                 // "a/x_1.jpg". A null ImgName makes string.Format throw.
-                return ConfigInfo.ImgPath + ImgPath + "/" + string.Format(ImgName, ((int)EnumImgSize.ORIGINAL).ToString("d")); //原图路径
+                return ConfigInfo.ImgPath + ImgPath + "/" + string.Format(ImgName, EnumImgSize.ORIGINAL.ToString("d")); //原图路径
             }
         }
         //小图路径
@@ -77,7 +77,7 @@ namespace GrassPlantInfo.Contract.DTO.Web
             get
             {
                 // Same layout with size code 2, so "x_{0}.jpg" gives "x_2.jpg".
-                return ConfigInfo.ImgPath + ImgPath + "/" + string.Format(ImgName, ((int)EnumImgSize.SMALL).ToString("d")); //小图路径
+                return ConfigInfo.ImgPath + ImgPath + "/" + string.Format(ImgName, EnumImgSize.SMALL.ToString("d")); //小图路径
             }
         }
         #endregion Model

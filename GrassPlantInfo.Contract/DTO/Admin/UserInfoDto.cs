@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using GrassPlantInfo.Contract.Enum;
 
 namespace GrassPlantInfo.Contract.DTO.Admin
 {
@@ -102,7 +103,7 @@ namespace GrassPlantInfo.Contract.DTO.Admin
         {
             get
             {
-                if (Status == 1)
+                if (Status == (int)EnumUserStaus.YES)
                 {
                     return "可用";
                 }

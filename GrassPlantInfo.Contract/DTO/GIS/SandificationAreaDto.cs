@@ -65,15 +65,15 @@ namespace GrassPlantInfo.Contract.DTO.GIS
             get { return _Year; }
             set { _Year = value; }
         }
-        private int _IsRangLand;
+        private int _IsRangeLand;
 
         /// <summary>
         /// 设置/获取 是否草地
         /// </summary>
         public int IsRangeLand
         {
-            get { return _IsRangLand; }
-            set { _IsRangLand = value; }
+            get { return _IsRangeLand; }
+            set { _IsRangeLand = value; }
         }
     }
 }

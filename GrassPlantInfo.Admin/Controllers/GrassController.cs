@@ -133,7 +133,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     int result = 0; bool flag1 = false;
                     if (newModel.StatisticsId == 0 || newModel.StatisticsId == null)
                     {
-                        result = BLL.Insert1(newModel);
+                        result = BLL.InsertAndGetKey(newModel);
                         if (result > 0 && newModel.grassdegenarea != null)
                         {
                             SaveDegradationList(newModel.grassdegenarea, result);
@@ -570,7 +570,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     int result = 0;
-                    result = BLL.Insert1(newModel);
+                    result = BLL.InsertAndGetKey(newModel);
                     if (result > 0)
                     {
                         return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "添加成功！" });

@@ -72,7 +72,7 @@ namespace GrassPlantInfo.Service.GrassStatisticsData
         /// </summary>
         /// <param name="model">实体类</param>
         /// <returns>成功返回主键,添加失败或无主键返回0</returns>
-        public virtual int Insert1(TEntity model)
+        public virtual int InsertAndGetKey(TEntity model)
         {
             // Per its contract, this returns the new key, or 0 on failure or when there is no key.
             return ModelDAL.InsertEntity1(model);

@@ -30,7 +30,7 @@ namespace GrassPlantInfo.Service.GrassStatisticsData
         {
             // eType is set on the shared DAL before the query, so it must stay ahead of the load
             // call.
-            ModelDAL.eType = 1;
+            ModelDAL.eType = (int)DictionaryKey.PrairieType;
             return ModelDAL.LoadChildsPrairieType(pid, mainId);
         }
     }

@@ -62,7 +62,7 @@ namespace GrassPlantInfo.Service
             dto.CreateTime = System.DateTime.Now.ToString();
             dto.IsDelete = false;
             // UpdateTime copies the same string, so both fields match on insert.
-            dto.UpdateTime = dto.CreateTime.ToString();
+            dto.UpdateTime = dto.CreateTime;
             return dal.Add(dto);
         }
         /// <summary>

@@ -21,9 +21,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static PageListResponseBase<BushSampleDto> GetList(BushSampleRequest query)
         {
-            var result = dal.GetList(query);
-
-            return result;
+            return dal.GetList(query);
         }
 
         /// <summary>

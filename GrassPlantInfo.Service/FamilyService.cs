@@ -20,9 +20,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static PageListResponseBase<FamilyDto> GetList(FamilyRequest query)
         {
-            var result = dal.GetList(query);
-
-            return result;
+            return dal.GetList(query);
         }
         /// <summary>
         /// 获取根据名称查询的列表接口

@@ -79,8 +79,7 @@ namespace GrassPlantInfo.Service
         }
         public static List<FunctionDto> GetFunctionByRoleID(int RoleID)
         {
-            var list_function = fundal.GetAllFunctionByRoleID(RoleID); //获得角色下的功能，相对于根节点是2级的
-            return list_function;
+            return fundal.GetAllFunctionByRoleID(RoleID); //获得角色下的功能，相对于根节点是2级的
         }
 
         public static FunctionDto GetSingle(int FunctionID)

@@ -14,8 +14,7 @@ namespace GrassPlantInfo.Service
         private static readonly GrassSampleDAL dal = new GrassSampleDAL();
         public static PageListResponseBase<GrassSampleDto> GetList(GrassSampleRequest query)
         {
-            var result = dal.GetList(query);
-            return result;
+            return dal.GetList(query);
         }
         /// <summary>
         /// Returns object, so callers must know the concrete type the DAL produces.

@@ -23,8 +23,7 @@ namespace GrassPlantInfo.Service
         /// </summary>
         public static PageListResponseBase<ModelDataDto> GetList(ModelDataRequest query)
         {
-            var result =dal.GetList(query);
-            return result;
+            return dal.GetList(query);
         }
 
         /// <summary>

@@ -21,9 +21,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static PageListResponseBase<OrderDto> GetList(OrderRequest query)
         {
-            var result = dal.GetList(query);
-
-            return result;
+            return dal.GetList(query);
         }
         /// <summary>
         /// 获取根据名称查询的目的列表接口

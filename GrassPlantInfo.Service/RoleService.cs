@@ -22,9 +22,7 @@ namespace GrassPlantInfo.Service
 
         public static PageListResponseBase<RolesDto> GetList(RolesRequest query)
         {
-            PageListResponseBase<RolesDto> list = dal.GetListByPage(query);
-
-            return list;
+            return dal.GetListByPage(query);
         }
 
 
@@ -32,9 +30,7 @@ namespace GrassPlantInfo.Service
 
         public static List<RolesDto> GetAll()
         {
-            List<RolesDto> list = dal.GetAll();
-
-            return list;
+            return dal.GetAll();
         }
 
         /// <summary>

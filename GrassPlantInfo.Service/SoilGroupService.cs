@@ -21,9 +21,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static PageListResponseBase<SoilGroupDto> GetList(SoilGroupRequest query)
         {
-            var result = dal.GetList(query);
-
-            return result;
+            return dal.GetList(query);
         }
         /// <summary>
         /// 获取根据名称查询的土壤属列表接口

@@ -15,9 +15,7 @@ namespace GrassPlantInfo.Service
         public static PageListResponseBase<SoilSampleDto> GetList(SoilSampleRequest query)
         {
 
-            var result = dal.GetList(query);
-           
-            return result;
+            return dal.GetList(query);
         }
         /// <summary>
         /// 根据调查点名称获取土壤样方表基本信息

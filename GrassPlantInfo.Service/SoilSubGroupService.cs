@@ -26,9 +26,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static PageListResponseBase<SoilSubGroupDto> GetList(SoilSubGroupRequest query)
         {
-            var result = dal.GetList(query);
-
-            return result;
+            return dal.GetList(query);
         }
         /// <summary>
         /// 获取根据名称查询的土壤亚类列表接口
@@ -46,8 +44,7 @@ namespace GrassPlantInfo.Service
         public static SoilSubGroupDto GetByID(SoilSubGroupDto query)
         {
             // The data layer's result is returned as is, including null if it finds nothing.
-            SoilSubGroupDto dto = dal.GetByID(query);
-            return dto;
+            return dal.GetByID(query);
         }
       
         /// <summary>

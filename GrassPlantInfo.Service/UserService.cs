@@ -50,8 +50,7 @@ namespace GrassPlantInfo.Service
 
         public static PageListResponseBase<UserInfoDto> GetList(UserRequest query)
         {
-            PageListResponseBase<UserInfoDto> list = dal.GetListByPage(query);
-            return list;
+            return dal.GetListByPage(query);
         }
 
         public static UserInfoDto GetSingle(int UserID)

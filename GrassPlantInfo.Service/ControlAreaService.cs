@@ -14,7 +14,7 @@ namespace GrassPlantInfo.Service
     public static class ControlAreaService
     {
         //管理区DAL
-        private static readonly ControlAreaDAL fundal = new ControlAreaDAL();
+        private static readonly ControlAreaDAL dal = new ControlAreaDAL();
 
         /// <summary>
         /// Every node starts unchecked and expanded, and pId links it to its parent so the client
@@ -22,9 +22,9 @@ namespace GrassPlantInfo.Service
         /// </summary>
         public static List<RegionTree> GetAllControlArea()
         {
-            var list_function = fundal.GetAllControlArea();
+            var list_area = dal.GetAllControlArea();
             var treelist = new List<RegionTree>();
-            list_function.ForEach(x =>
+            list_area.ForEach(x =>
             {
                 treelist.Add(new RegionTree()
                 {
@@ -39,8 +39,8 @@ namespace GrassPlantInfo.Service
         }
         public static List<RegionTree> GetControlAreaTreeByUserID(int UserID)
         {
-            var list_function = fundal.GetAllControlArea();
-            var UserInfo = fundal.GetAllControlAreaByUserID(UserID);
+            var list_area = dal.GetAllControlArea();
+            var UserInfo = dal.GetAllControlAreaByUserID(UserID);
             var treelist = new List<RegionTree>();
             // A user with no record or an empty ControlId gets the whole tree unchecked rather
             // than an empty list.
@@ -50,7 +50,7 @@ namespace GrassPlantInfo.Service
                 // match is exact string comparison, so entries with spaces around the id will not
                 // match.
                 var arr = UserInfo.ControlId.Split(',');
-                foreach (var item in list_function)
+                foreach (var item in list_area)
                 {
                     var use_treeclass = new RegionTree();
                     // Both branches set the same name and open flag; only check depends on
@@ -74,7 +74,7 @@ namespace GrassPlantInfo.Service
             }
             else
             {
-                foreach (var item in list_function)
+                foreach (var item in list_area)
                 {
 
                     var use_treeclass = new RegionTree();
@@ -92,18 +92,18 @@ namespace GrassPlantInfo.Service
 
         public static ControlAreaDto GetSingle(string Id)
         {
-            return fundal.GetSingle(Id);
+            return dal.GetSingle(Id);
         }
 
         public static ControlAreaDto GetSingle(string ControllerName, string ActionName)
         {
-            return fundal.GetSingle(ControllerName, ActionName);
+            return dal.GetSingle(ControllerName, ActionName);
         }
 
 
         public static bool Update(ControlAreaDto dto)
         {
-            return fundal.Update(dto);
+            return dal.Update(dto);
         }
 
         /// <summary>
@@ -116,49 +116,49 @@ namespace GrassPlantInfo.Service
             {
                 // The parent and child-count lookups in both branches are not used afterwards;
                 // only the ParentId change reaches the saved record.
-                var parentItem = fundal.GetSingle("1");
-                var children = fundal.GetChildCount(1);
+                var parentItem = dal.GetSingle("1");
+                var children = dal.GetChildCount(1);
                 dto.ParentId = "1";
             }
             else
             {
-                var parentItem = fundal.GetSingle(dto.ParentId);
-                var children = fundal.GetAllControlArea();
+                var parentItem = dal.GetSingle(dto.ParentId);
+                var children = dal.GetAllControlArea();
                 var childcount = children.Count(x => x.ParentId == dto.ParentId);
             }
             // CreateTime is stored as text, so its format follows the server's current culture.
             dto.CreateTime = DateTime.Now.ToString();
             dto.IsDelete = false;
-            return fundal.Add(dto);
+            return dal.Add(dto);
         }
 
         public static bool Del(ControlAreaDto dto)
         {
-            return fundal.Del(dto);
+            return dal.Del(dto);
         }
 
         public static bool Del(int Id)
         {
-            return fundal.Del(Id);
+            return dal.Del(Id);
         }
 
         public static List<ControlAreaDto> GetControlAreaByName(ControlAreaDto dto)
         {
-            return fundal.GetControlAreaByName(dto);
+            return dal.GetControlAreaByName(dto);
         }
 
         public static List<ControlAreaDto> GetList()
         {
-            return fundal.GetList();
+            return dal.GetList();
         }
 
         public static List<ControlAreaDto> GetAllParent()
         {
-            return fundal.GetAllParent();
+            return dal.GetAllParent();
         }
         public static int GetChildCount(int pid)
         {
-            return fundal.GetChildCount(pid);
+            return dal.GetChildCount(pid);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace GrassPlantInfo.Service
     public static class ProjectService
     {
         //项目DAL
-        private static readonly ProjectDAL fundal = new ProjectDAL();
+        private static readonly ProjectDAL dal = new ProjectDAL();
 
         /// <summary>
         /// 根据调查项目Id获取信息
@@ -20,7 +20,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static ProjectDto GetSingle(int ProjectID)
         {
-            return fundal.GetSingle(ProjectID);
+            return dal.GetSingle(ProjectID);
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static bool Update(ProjectDto dto)
         {
-            return fundal.Update(dto);
+            return dal.Update(dto);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace GrassPlantInfo.Service
 
             // No timestamps or delete flag are set here, unlike the classification services, so
             // whatever the caller put on the dto is saved.
-            return fundal.Add(dto);
+            return dal.Add(dto);
         }
         /// <summary>
         /// 删除调查项目
@@ -52,7 +52,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static bool Del(int Id)
         {
-            return fundal.Del(Id);
+            return dal.Del(Id);
         }
         /// <summary>
         /// 调查项目名称：查重
@@ -63,7 +63,7 @@ namespace GrassPlantInfo.Service
         {
             // Returns names for a duplicate check; deciding what counts as a duplicate is left to
             // the caller.
-            return fundal.GetNameList(dto);
+            return dal.GetNameList(dto);
         }
         /// <summary>
         /// 调查项目下拉列表，返回调查项目集合
@@ -71,7 +71,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static List<ProjectDto> GetProjectList()
         {
-            return fundal.GetProjectList();
+            return dal.GetProjectList();
         }
     }
 }

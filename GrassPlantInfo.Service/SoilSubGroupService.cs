@@ -16,9 +16,9 @@ namespace GrassPlantInfo.Service
 
         private static readonly ImgDAL imgdal = new ImgDAL();
 
-        private static readonly SoilOrderDAL familydal = new SoilOrderDAL();
+        private static readonly SoilOrderDAL orderdal = new SoilOrderDAL();
 
-        private static readonly SoilGroupDAL generadal = new SoilGroupDAL();
+        private static readonly SoilGroupDAL groupdal = new SoilGroupDAL();
         /// <summary>
         /// 获取按条件查询的土壤亚类列表接口
         /// </summary>

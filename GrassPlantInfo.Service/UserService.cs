@@ -31,7 +31,7 @@ namespace GrassPlantInfo.Service
             T_UserInfo model = dal.GetSingle(userName, pwd);
             if (model != null)
             {
-                UserInfoDto m = new UserInfoDto()
+                UserInfoDto userInfo = new UserInfoDto()
                 {
                     LoginName=model.LoginName,
                     Status=model.Status,
@@ -40,9 +40,9 @@ namespace GrassPlantInfo.Service
                 };
                 // RolesList is always an empty list here, never null, and roles are not loaded at
                 // login.
-                m.RolesList = new List<RolesDto>();
+                userInfo.RolesList = new List<RolesDto>();
 
-                return m;
+                return userInfo;
             }
             // A null return means the login was rejected.
             return null;

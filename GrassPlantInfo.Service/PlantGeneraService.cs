@@ -46,8 +46,7 @@ namespace GrassPlantInfo.Service
         public static List<PlantGeneraDto>
             GetAllByFaminlyID(PlantGeneraRequest query)
         {
-            // Passes the request straight to the DAL; the method name keeps its spelling because
-            // callers bind to it.
+            // Passes the request straight to the DAL.
             return dal.GetAllByFaminlyID(query);
         }
         

@@ -14,8 +14,7 @@ namespace GrassPlantInfo.Service.GrassStatisticsData
         {
             // The integer is cast directly to DictionaryKey, so a value with no matching member
             // still casts and falls to the default case.
-            DictionaryKey enumkey = (DictionaryKey)enumID;
-            switch (enumkey)
+            switch ((DictionaryKey)enumID)
             {
                 case DictionaryKey.PrairieType:
                     return LoadChildsPrairieType(pid, mainId);

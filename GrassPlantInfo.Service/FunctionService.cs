@@ -104,18 +104,18 @@ namespace GrassPlantInfo.Service
         /// </summary>
         public static bool Add(FunctionDto dto)
         {
-            int childern = 0;
+            int lastChildNumber = 0;
             // A ParentID of 0 means top-level: the function is reattached under root 1 and gets no
             // controller or action.
             if (dto.ParentID == 0)
             {
                 var parentItem = fundal.GetSingle(1);
                 var memcode = parentItem.MemCode;
-                 childern = LastChildNumber(1);
+                 lastChildNumber = LastChildNumber(1);
                 // Each child appends a six-digit suffix to the parent code, one past the highest
                 // suffix of its live siblings, e.g. parent "100001" whose last child ends in
                 // "100002" gives "100001100003".
-                dto.MemCode = parentItem.MemCode + ((100001 + childern).ToString()); //一级菜单，在根节点的基础上加种间隔
+                dto.MemCode = parentItem.MemCode + ((100001 + lastChildNumber).ToString()); //一级菜单，在根节点的基础上加种间隔
                 // The level is always one below the parent's.
                 dto.FunctionLevel = parentItem.FunctionLevel + 1;
                 dto.ParentID = 1;
@@ -126,8 +126,8 @@ namespace GrassPlantInfo.Service
             else {
                 var parentItem = fundal.GetSingle(dto.ParentID);
                 var memcode = parentItem.MemCode;
-                childern = LastChildNumber(dto.ParentID);
-                dto.MemCode = parentItem.MemCode + ((100001 + childern).ToString());
+                lastChildNumber = LastChildNumber(dto.ParentID);
+                dto.MemCode = parentItem.MemCode + ((100001 + lastChildNumber).ToString());
                 dto.FunctionLevel = parentItem.FunctionLevel + 1;
                 // Null names become empty strings so the stored values are never null.
                 dto.ActionName = string.IsNullOrEmpty(dto.ActionName) ? string.Empty : dto.ActionName;

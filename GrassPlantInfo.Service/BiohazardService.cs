@@ -20,9 +20,7 @@ namespace GrassPlantInfo.Service
         /// <returns></returns>
         public static PageListResponseBase<BiohazardDto> GetList(BiohazardRequest query)
         {
-            var result = dal.GetList(query);
-
-            return result;
+            return dal.GetList(query);
         }
         /// <summary>
         /// 获取根据名称查询的生物危害列表接口
@@ -62,7 +60,7 @@ namespace GrassPlantInfo.Service
             dto.CreateTime = System.DateTime.Now.ToString();
             dto.IsDelete = false;
             // UpdateTime copies the same string, so both fields match on insert.
-            dto.UpdateTime = dto.CreateTime.ToString();
+            dto.UpdateTime = dto.CreateTime;
             return dal.Add(dto);
         }
         /// <summary>

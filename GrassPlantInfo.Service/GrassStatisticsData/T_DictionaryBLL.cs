@@ -14,8 +14,7 @@ namespace GrassPlantInfo.Service.GrassStatisticsData
         {
             // The integer is cast directly to DictionaryKey, so a value with no matching member
             // still casts and falls to the default case.
-            DictionaryKey enumkey = (DictionaryKey)enumID;
-            switch (enumkey)
+            switch ((DictionaryKey)enumID)
             {
                 case DictionaryKey.PrairieType:
                     return LoadChildsPrairieType(pid, mainId);
@@ -30,7 +29,7 @@ namespace GrassPlantInfo.Service.GrassStatisticsData
         {
             // eType is set on the shared DAL before the query, so it must stay ahead of the load
             // call.
-            ModelDAL.eType = 1;
+            ModelDAL.eType = (int)DictionaryKey.PrairieType;
             return ModelDAL.LoadChildsPrairieType(pid, mainId);
         }
     }

@@ -35,7 +35,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 tables = from.Skip((pageViewInfo.PageIndex - 1) * pageViewInfo.PageSize).Take(pageViewInfo.PageSize);
             }
 
-            return Json(new t<int, IEnumerable<T_GrassCountyStatistics>>(pageInfo.total, tables), JsonRequestBehavior.AllowGet);
+            return Json(new { total = pageInfo.total, rows = tables }, JsonRequestBehavior.AllowGet);
         }
         public ActionResult Details(int? id)
         {
@@ -278,7 +278,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     bool flag = BLL.Delete(new T_PrairieType() { Id = Id.Value });
                     if (flag)
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -286,7 +286,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 保存退化类型数据
@@ -385,7 +385,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     bool flag = BLL.Delete(new T_PrairieDegradation() { Id = Id.Value });
                     if (flag)
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -393,7 +393,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 保存草地等级
@@ -465,7 +465,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     bool flag = BLL.Delete(new T_QualityGrade() { Id = Id.Value });
                     if (flag)
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -473,7 +473,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 保存超载地区
@@ -547,7 +547,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     bool flag = BLL.Delete(new T_OverloadCityList() { Id = Id.Value });
                     if (flag)
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -555,7 +555,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 添加县信息
@@ -764,7 +764,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     bool flag = new T_PrairieDegradationBLL().Insert(model);
                     if (flag)
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -772,7 +772,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
 
         #endregion
@@ -794,7 +794,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     bool flag = BLL.Insert(model);
                     if (flag)
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -802,7 +802,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 编辑退化类型
@@ -833,7 +833,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     bool flag = new T_PrairieDegradationBLL().Update(model);
                     if (flag)
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -841,7 +841,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 编辑草地类型 大类功能已编辑
@@ -859,7 +859,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     bool flag = BLL.Update(model);
                     if (flag)
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -867,7 +867,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
 
         #endregion
@@ -887,7 +887,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 List<TreeNode> re = BLL.LoadChilds(Id, enumID, mainId);
                 if (re != null)
                 {
-                    return Json(new t<int, List<TreeNode>>(re.Count, re));
+                    return Json(new { total = re.Count, rows = re });
                 }
             }
             catch { }

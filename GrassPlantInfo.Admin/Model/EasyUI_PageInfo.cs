@@ -32,23 +32,4 @@ namespace GrassPlantInfo.Admin.Model
     {
         public int? Id { get; set; }
     }
-
-    /// <summary>
-    /// 单值结果（1 成功，0 失败）
-    /// </summary>
-    public class o<T>
-    {
-        public o(T code) { Code = code; }
-        public T Code { get; set; }
-    }
-
-    /// <summary>
-    /// 总数与行
-    /// </summary>
-    public class t<T1, T2>
-    {
-        public t(T1 total, T2 rows) { this.total = total; this.rows = rows; }
-        public T1 total { get; set; }
-        public T2 rows { get; set; }
-    }
 }

@@ -259,7 +259,6 @@ namespace GrassPlantInfo.Admin.Controllers
                     var model = BLL.LoadAllDataIntoModel(id.Value);
                     if (model != null)
                     {
-                        var t = model.T_PrairieTypeList;
                         return Json(model.T_PrairieTypeList);
                     }
                 }
@@ -275,8 +274,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_PrairieTypeBLL();
-                    bool flag = BLL.Delete(new T_PrairieType() { Id = Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_PrairieType() { Id = Id.Value }))
                     {
                         return Json(new { Code = 0 });
                     }
@@ -346,7 +344,6 @@ namespace GrassPlantInfo.Admin.Controllers
                     var model = BLL.LoadAllDataIntoModel(id.Value);
                     if (model != null)
                     {
-                        var t = model.T_PrairieDegradationList;
                         return Json(model.T_PrairieDegradationList);
                     }
                 }
@@ -382,8 +379,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_PrairieDegradationBLL();
-                    bool flag = BLL.Delete(new T_PrairieDegradation() { Id = Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_PrairieDegradation() { Id = Id.Value }))
                     {
                         return Json(new { Code = 0 });
                     }
@@ -462,8 +458,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_QualityGradeBLL();
-                    bool flag = BLL.Delete(new T_QualityGrade() { Id = Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_QualityGrade() { Id = Id.Value }))
                     {
                         return Json(new { Code = 0 });
                     }
@@ -525,7 +520,6 @@ namespace GrassPlantInfo.Admin.Controllers
                     var model = BLL.LoadAllDataIntoModel(id.Value);
                     if (model != null)
                     {
-                        var t = model.T_OverloadCityList;
                         return Json(model.T_OverloadCityList);
                     }
                 }
@@ -544,8 +538,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_OverloadCityListBLL();
-                    bool flag = BLL.Delete(new T_OverloadCityList() { Id = Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_OverloadCityList() { Id = Id.Value }))
                     {
                         return Json(new { Code = 0 });
                     }
@@ -569,8 +562,7 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    int result = 0;
-                    result = BLL.Insert1(newModel);
+                    int result = BLL.Insert1(newModel);
                     if (result > 0)
                     {
                         return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "添加成功！" });
@@ -629,11 +621,9 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    bool flag = false;
                     editedmodel.TotalArea = editedmodel.StateOwnedArea.GetValueOrDefault() + editedmodel.CollectiveArea.GetValueOrDefault();
                     editedmodel.ContractArea = editedmodel.ContractStateArea.GetValueOrDefault() + editedmodel.ContractCollectiveArea.GetValueOrDefault() + editedmodel.ImmovableArea.GetValueOrDefault() + editedmodel.NaturalArea.GetValueOrDefault();
-                    flag = BLL.Update(editedmodel);
-                    if (flag)
+                    if (BLL.Update(editedmodel))
                     {
                         return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "更新成功！" });
                     }
@@ -664,10 +654,7 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    bool flag = false;
-
-                    flag = BLL.Delete(new T_GrassCountyStatistics() { StatisticsId = where.Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_GrassCountyStatistics() { StatisticsId = where.Id.Value }))
                     {
                         return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "删除成功！" });
                     }
@@ -761,8 +748,7 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    bool flag = new T_PrairieDegradationBLL().Insert(model);
-                    if (flag)
+                    if (new T_PrairieDegradationBLL().Insert(model))
                     {
                         return Json(new { Code = 0 });
                     }
@@ -791,8 +777,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_PrairieTypeBLL();
-                    bool flag = BLL.Insert(model);
-                    if (flag)
+                    if (BLL.Insert(model))
                     {
                         return Json(new { Code = 0 });
                     }
@@ -830,8 +815,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.Name = Name;
                 try
                 {
-                    bool flag = new T_PrairieDegradationBLL().Update(model);
-                    if (flag)
+                    if (new T_PrairieDegradationBLL().Update(model))
                     {
                         return Json(new { Code = 0 });
                     }
@@ -856,8 +840,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_PrairieTypeBLL();
-                    bool flag = BLL.Update(model);
-                    if (flag)
+                    if (BLL.Update(model))
                     {
                         return Json(new { Code = 0 });
                     }

@@ -130,7 +130,7 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    int result = 0; bool flag1 = false;
+                    int result = 0; bool updated = false;
                     if (newModel.StatisticsId == 0 || newModel.StatisticsId == null)
                     {
                         result = BLL.Insert1(newModel);
@@ -157,7 +157,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     }
                     else
                     {
-                        flag1 = BLL.Update(newModel);
+                        updated = BLL.Update(newModel);
                         if (newModel.grassdegenarea != null)
                         {
                             SaveDegradationList(newModel.grassdegenarea, Convert.ToInt32(newModel.StatisticsId));
@@ -174,7 +174,7 @@ namespace GrassPlantInfo.Admin.Controllers
                         {
                             SaveOverLoadList(newModel.grassoverloadcitylist, Convert.ToInt32(newModel.StatisticsId));
                         }
-                        if (flag1)
+                        if (updated)
                         {
                             return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "更新成功！" });
                         }
@@ -192,7 +192,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public bool SaveGrassTypeList(string typestring, int Id)
         {
-            bool flag = false;
+            bool saved = false;
             string[] stridrr = typestring.Split(';');
             foreach (string strid in stridrr)
             {
@@ -210,14 +210,14 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.CountyId = Id;
                 if (model.Id == 0)
                 {
-                    flag = new T_PrairieTypeBLL().Insert(model);
+                    saved = new T_PrairieTypeBLL().Insert(model);
                 }
                 else
                 {
-                    flag = new T_PrairieTypeBLL().Update(model);
+                    saved = new T_PrairieTypeBLL().Update(model);
                 }
             }
-            return flag;
+            return saved;
         }
         /// <summary>
         /// 草地类型获取
@@ -294,7 +294,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public bool SaveDegradationList(string degenstring, int Id)
         {
-            bool flag = false;
+            bool saved = false;
             string[] stridrr = degenstring.Split(';');
             foreach (string strid in stridrr)
             {
@@ -320,14 +320,14 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.CountyId = Id;
                 if (model.Id == 0)
                 {
-                    flag = new T_PrairieDegradationBLL().Insert(model);
+                    saved = new T_PrairieDegradationBLL().Insert(model);
                 }
                 else
                 {
-                    flag = new T_PrairieDegradationBLL().Update(model);
+                    saved = new T_PrairieDegradationBLL().Update(model);
                 }
             }
-            return flag;
+            return saved;
         }
         /// <summary>
         /// 草地退化类型  退化类型和面积联动
@@ -399,7 +399,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public bool SaveGrassLevelList(string levelstring, int Id)
         {
-            bool flag = false;
+            bool saved = false;
             string[] stridrr = levelstring.Split(';');
             foreach (string strid in stridrr)
             {
@@ -417,14 +417,14 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.CountyId = Id;
                 if (model.Id == 0)
                 {
-                    flag = new T_QualityGradeBLL().Insert(model);
+                    saved = new T_QualityGradeBLL().Insert(model);
                 }
                 else
                 {
-                    flag = new T_QualityGradeBLL().Update(model);
+                    saved = new T_QualityGradeBLL().Update(model);
                 }
             }
-            return flag;
+            return saved;
         }
         /// <summary>
         /// 草地等级获取
@@ -478,7 +478,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public bool SaveOverLoadList(string OverLoadstring, int Id)
         {
-            bool flag = false;
+            bool saved = false;
             string[] stridrr = OverLoadstring.Split(';');
             foreach (string strid in stridrr)
             {
@@ -496,14 +496,14 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.CountyId = Id;
                 if (model.Id == 0)
                 {
-                    flag = new T_OverloadCityListBLL().Insert(model);
+                    saved = new T_OverloadCityListBLL().Insert(model);
                 }
                 else
                 {
-                    flag = new T_OverloadCityListBLL().Update(model);
+                    saved = new T_OverloadCityListBLL().Update(model);
                 }
             }
-            return flag;
+            return saved;
         }
         /// <summary>
         /// 草地超载地获取
@@ -867,10 +867,10 @@ namespace GrassPlantInfo.Admin.Controllers
             try
             {
                 var BLL = new T_DictionaryBLL();
-                List<TreeNode> re = BLL.LoadChilds(Id, enumID, mainId);
-                if (re != null)
+                List<TreeNode> nodes = BLL.LoadChilds(Id, enumID, mainId);
+                if (nodes != null)
                 {
-                    return Json(new { total = re.Count, rows = re });
+                    return Json(new { total = nodes.Count, rows = nodes });
                 }
             }
             catch { }

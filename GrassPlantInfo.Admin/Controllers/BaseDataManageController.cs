@@ -370,8 +370,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
         public ActionResult PostFile(string name)
         {
-            var modelList = ExcelHelper.PostFile(name);
-            return Json(modelList);
+            return Json(ExcelHelper.PostFile(name));
         }
 
         protected string XmlWebPath = "/map/config/mapConfig.xml";

@@ -21,20 +21,19 @@ namespace GrassPlantInfo.Admin.Controllers
         public JArray GetTypes()
         {
             var types = DictionaryTypeService.GetTypes();
-            var r = new JArray(types.Select(
+            return new JArray(types.Select(
                          o => new JObject {
                         new JProperty("id" , o.Id) ,
                         new JProperty("text" ,o.Text) ,
                         new JProperty("state" ,o.State),
                         new JProperty("checked" ,o.Checked)
                 }));
-            return r;
         }
 
         public JObject GetTree()
         {
             var goodtypes = DictionaryService.GetAll(-1);
-            var r = new JObject {
+            return new JObject {
                     new JProperty("total", goodtypes.Count()),
                     new JProperty("rows",new JArray(goodtypes.Select(
                          o => new JObject {
@@ -44,13 +43,12 @@ namespace GrassPlantInfo.Admin.Controllers
                         new JProperty("value" , o.Value)
                 }))
             )};
-            return r;
         }
 
         public JObject GetAll()
         {
             var results = DictionaryService.GetAll(-1);
-            var r = new JObject {
+            return new JObject {
                     new JProperty("total", results.Count()),
                     new JProperty("rows",new JArray(results.Select(
                          o => new JObject
@@ -62,7 +60,6 @@ namespace GrassPlantInfo.Admin.Controllers
                          }
                      ))
             )};
-            return r;
         }
 
     }

@@ -21,9 +21,7 @@ namespace GrassPlantInfo.Admin.Controllers
             UserInfoDto user = base.Session["Login_Times_Session"] as UserInfoDto;
             if (user != null)
             {
-                var content = ControlButtonService.GetButtonDisplay(Request.Path, RoleService.GetSingleByUserID(user.UserID).RoleID);
-             
-                ViewData["btnDisplay"] = content;
+                ViewData["btnDisplay"] = ControlButtonService.GetButtonDisplay(Request.Path, RoleService.GetSingleByUserID(user.UserID).RoleID);
             }
             return View();
         }

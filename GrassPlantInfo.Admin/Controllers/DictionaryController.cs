@@ -32,10 +32,10 @@ namespace GrassPlantInfo.Admin.Controllers
 
         public JObject GetTree()
         {
-            var goodtypes = DictionaryService.GetAll(-1);
+            var dictionaries = DictionaryService.GetAll(-1);
             return new JObject {
-                    new JProperty("total", goodtypes.Count()),
-                    new JProperty("rows",new JArray(goodtypes.Select(
+                    new JProperty("total", dictionaries.Count()),
+                    new JProperty("rows",new JArray(dictionaries.Select(
                          o => new JObject {
                         new JProperty("id" , o.Id) ,
                         new JProperty("name" , o.Name),

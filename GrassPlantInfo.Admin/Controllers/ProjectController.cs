@@ -83,8 +83,8 @@ namespace GrassPlantInfo.Admin.Controllers
                 else
                 {
                     //检查登录超时
-                    UserInfoDto obj = base.Session["Login_Times_Session"] as UserInfoDto;
-                    if (obj == null)
+                    UserInfoDto user = base.Session["Login_Times_Session"] as UserInfoDto;
+                    if (user == null)
                     {
                         hrmo.Code = -1;
                         hrmo.Msg = "登录超时。";
@@ -106,8 +106,8 @@ namespace GrassPlantInfo.Admin.Controllers
             else if (eo == EnumOperation.编辑)
             {
                 //检查登录超时
-                UserInfoDto obj = base.Session["Login_Times_Session"] as UserInfoDto;
-                if (obj == null)
+                UserInfoDto user = base.Session["Login_Times_Session"] as UserInfoDto;
+                if (user == null)
                 {
                     hrmo.Code = -1;
                     hrmo.Msg = "登录超时。";

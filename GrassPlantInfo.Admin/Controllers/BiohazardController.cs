@@ -42,8 +42,8 @@ namespace GrassPlantInfo.Admin.Controllers
             ViewBag.Type = eo;
             if (eo == EnumOperation.Edit || eo == EnumOperation.Details)
             {
-                OrderDto pa = OrderService.GetByID(new OrderDto() { OrderId = OrderID });
-                return View(pa);
+                OrderDto model = OrderService.GetByID(new OrderDto() { OrderId = OrderID });
+                return View(model);
             }
 
             return View();
@@ -52,12 +52,12 @@ namespace GrassPlantInfo.Admin.Controllers
         public JsonResult ValidateOrderName(OrderDto dto)
         {
             var result = new HttpResultModel();
-            var ta = OrderService.GetListByName(dto);
+            var sameName = OrderService.GetListByName(dto);
 
             var eo = (EnumOperation)Convert.ToInt32(Request["eo"]);
             if (eo == EnumOperation.Add)
             {
-                if (ta != null && ta.Count() > 0)
+                if (sameName != null && sameName.Count() > 0)
                 {
                     result.Code = -1;
                     result.Msg = "目名称已经存在";
@@ -65,9 +65,9 @@ namespace GrassPlantInfo.Admin.Controllers
             }
             else if (eo == EnumOperation.Edit)
             {
-                if (ta != null && ta.Count() > 0)
+                if (sameName != null && sameName.Count() > 0)
                 {
-                    if (ta.Where(x => x.OrderId != dto.OrderId).Count() > 0)
+                    if (sameName.Where(x => x.OrderId != dto.OrderId).Count() > 0)
                     {
                         result.Code = -1;
                         result.Msg = "目名称已经存在";
@@ -102,10 +102,10 @@ namespace GrassPlantInfo.Admin.Controllers
                         }
                         break;
                     case EnumOperation.Edit:
-                        var pa = OrderService.GetByID(dto);
-                        if (pa != null)
+                        var stored = OrderService.GetByID(dto);
+                        if (stored != null)
                         {
-                            pa.OrderName = dto.OrderName;
+                            stored.OrderName = dto.OrderName;
                         }
                         if (OrderService.Update(dto))
                         {
@@ -168,8 +168,8 @@ namespace GrassPlantInfo.Admin.Controllers
             ViewBag.Type = eo;
             if (eo == EnumOperation.Edit || eo == EnumOperation.Details)
             {
-                FamilyDto pa = FamilyService.GetByID(new FamilyDto() { FamilyId = FamilyID });
-                return View(pa);
+                FamilyDto model = FamilyService.GetByID(new FamilyDto() { FamilyId = FamilyID });
+                return View(model);
             }
 
             return View();
@@ -178,12 +178,12 @@ namespace GrassPlantInfo.Admin.Controllers
         public JsonResult ValidateFamilyName(FamilyDto dto)
         {
             var result = new HttpResultModel();
-            var ta = FamilyService.GetListByName(dto);
+            var sameName = FamilyService.GetListByName(dto);
 
             var eo = (EnumOperation)Convert.ToInt32(Request["eo"]);
             if (eo == EnumOperation.Add)
             {
-                if (ta != null && ta.Count() > 0)
+                if (sameName != null && sameName.Count() > 0)
                 {
                     result.Code = -1;
                     result.Msg = "科名已经存在";
@@ -191,9 +191,9 @@ namespace GrassPlantInfo.Admin.Controllers
             }
             else if (eo == EnumOperation.Edit)
             {
-                if (ta != null && ta.Count() > 0)
+                if (sameName != null && sameName.Count() > 0)
                 {
-                    if (ta.Where(x => x.FamilyId != dto.FamilyId).Count() > 0)
+                    if (sameName.Where(x => x.FamilyId != dto.FamilyId).Count() > 0)
                     {
                         result.Code = -1;
                         result.Msg = "科名已经存在";
@@ -228,10 +228,10 @@ namespace GrassPlantInfo.Admin.Controllers
                         }
                         break;
                     case EnumOperation.Edit:
-                        var pa = FamilyService.GetByID(dto);
-                        if (pa != null)
+                        var stored = FamilyService.GetByID(dto);
+                        if (stored != null)
                         {
-                            pa.FamilyName = dto.FamilyName;
+                            stored.FamilyName = dto.FamilyName;
                         }
                         if (FamilyService.Update(dto))
                         {
@@ -294,8 +294,8 @@ namespace GrassPlantInfo.Admin.Controllers
             ViewBag.Type = eo;
             if (eo == EnumOperation.Edit || eo == EnumOperation.Details)
             {
-                GenusDto pa = GenusService.GetByID(new GenusDto() { GenusId = GenusID });
-                return View(pa);
+                GenusDto model = GenusService.GetByID(new GenusDto() { GenusId = GenusID });
+                return View(model);
             }
 
             return View();
@@ -304,12 +304,12 @@ namespace GrassPlantInfo.Admin.Controllers
         public JsonResult ValidateName(GenusDto dto)
         {
             var result = new HttpResultModel();
-            var ta = GenusService.GetListByName(dto);
+            var sameName = GenusService.GetListByName(dto);
 
             var eo = (EnumOperation)Convert.ToInt32(Request["eo"]);
             if (eo == EnumOperation.Add)
             {
-                if (ta != null && ta.Count() > 0)
+                if (sameName != null && sameName.Count() > 0)
                 {
                     result.Code = -1;
                     result.Msg = "属名称已经存在";
@@ -317,9 +317,9 @@ namespace GrassPlantInfo.Admin.Controllers
             }
             else if (eo == EnumOperation.Edit)
             {
-                if (ta != null && ta.Count() > 0)
+                if (sameName != null && sameName.Count() > 0)
                 {
-                    if (ta.Where(x => x.GenusId != dto.GenusId).Count() > 0)
+                    if (sameName.Where(x => x.GenusId != dto.GenusId).Count() > 0)
                     {
                         result.Code = -1;
                         result.Msg = "属名称已经存在";
@@ -354,10 +354,10 @@ namespace GrassPlantInfo.Admin.Controllers
                         }
                         break;
                     case EnumOperation.Edit:
-                        var pa = GenusService.GetByID(dto);
-                        if (pa != null)
+                        var stored = GenusService.GetByID(dto);
+                        if (stored != null)
                         {
-                            pa.GenusName = dto.GenusName;
+                            stored.GenusName = dto.GenusName;
                         }
                         if (GenusService.Update(dto))
                         {
@@ -414,8 +414,8 @@ namespace GrassPlantInfo.Admin.Controllers
             ViewBag.Type = eo;
             if (eo == EnumOperation.Edit || eo == EnumOperation.Details)
             {
-                BiohazardDto pa = BiohazardService.GetByID(new BiohazardDto() { BioId = BioId });
-                return View(pa);
+                BiohazardDto model = BiohazardService.GetByID(new BiohazardDto() { BioId = BioId });
+                return View(model);
             }
             return View();
         }
@@ -431,12 +431,12 @@ namespace GrassPlantInfo.Admin.Controllers
         public JsonResult ValidateName(BiohazardDto dto)
         {
             var result = new HttpResultModel();
-            var ta = BiohazardService.GetListByName(dto);
+            var sameName = BiohazardService.GetListByName(dto);
 
             var eo = (EnumOperation)Convert.ToInt32(Request["eo"]);
             if (eo == EnumOperation.Add)
             {
-                if (ta != null && ta.Count() > 0)
+                if (sameName != null && sameName.Count() > 0)
                 {
                     result.Code = -1;
                     result.Msg = "生物灾害名称已经存在";
@@ -444,9 +444,9 @@ namespace GrassPlantInfo.Admin.Controllers
             }
             else if (eo == EnumOperation.Edit)
             {
-                if (ta != null && ta.Count() > 0)
+                if (sameName != null && sameName.Count() > 0)
                 {
-                    if (ta.Where(x => x.BioId != dto.BioId).Count() > 0)
+                    if (sameName.Where(x => x.BioId != dto.BioId).Count() > 0)
                     {
                         result.Code = -1;
                         result.Msg = "生物灾害名称已经存在";
@@ -483,20 +483,20 @@ namespace GrassPlantInfo.Admin.Controllers
                         }
                         break;
                     case EnumOperation.Edit:
-                        var pa = BiohazardService.GetByID(dto);
-                        if (pa != null)
+                        var stored = BiohazardService.GetByID(dto);
+                        if (stored != null)
                         {
-                            pa.BioId = dto.BioId;
-                            pa.OrderId = dto.OrderId;
-                            pa.FamilyId = dto.FamilyId;
-                            pa.GenusId = dto.GenusId;
-                            pa.BioName = dto.BioName;
-                            pa.BioAlias = dto.BioAlias;
-                            pa.BioLatinName = dto.BioLatinName;
-                            pa.Feature = dto.Feature;
-                            pa.Distribution = dto.Distribution;
-                            pa.FeaturePic = dto.FeaturePic;
-                            pa.DistributionMap = dto.DistributionMap;
+                            stored.BioId = dto.BioId;
+                            stored.OrderId = dto.OrderId;
+                            stored.FamilyId = dto.FamilyId;
+                            stored.GenusId = dto.GenusId;
+                            stored.BioName = dto.BioName;
+                            stored.BioAlias = dto.BioAlias;
+                            stored.BioLatinName = dto.BioLatinName;
+                            stored.Feature = dto.Feature;
+                            stored.Distribution = dto.Distribution;
+                            stored.FeaturePic = dto.FeaturePic;
+                            stored.DistributionMap = dto.DistributionMap;
                         }
                         if (BiohazardService.Update(dto))
                         {
@@ -549,9 +549,9 @@ namespace GrassPlantInfo.Admin.Controllers
         public JsonResult GetFamilyList()
         {
             List<SelectItem> selectItemList = new List<SelectItem>();
-            List<FamilyDto> dtoOrderList = FamilyService.GetAll();
+            List<FamilyDto> dtoFamilyList = FamilyService.GetAll();
             selectItemList.Add(new SelectItem { id = 0, text = "请选择", selected = true });
-            dtoOrderList.ForEach(x =>
+            dtoFamilyList.ForEach(x =>
             {
                 selectItemList.Add(new SelectItem { id = x.FamilyId, text = x.FamilyName, selected = false });
             });
@@ -560,9 +560,9 @@ namespace GrassPlantInfo.Admin.Controllers
         public JsonResult GetFamilyListByOrderId(int pId)
         {
             List<SelectItem> selectItemList = new List<SelectItem>();
-            List<FamilyDto> dtoOrderList = FamilyService.GetAllByOrderID(pId);
+            List<FamilyDto> dtoFamilyList = FamilyService.GetAllByOrderID(pId);
             selectItemList.Add(new SelectItem { id = 0, text = "请选择", selected = true });
-            dtoOrderList.ForEach(x =>
+            dtoFamilyList.ForEach(x =>
             {
                 selectItemList.Add(new SelectItem { id = x.FamilyId, text = x.FamilyName, selected = false });
             });
@@ -571,9 +571,9 @@ namespace GrassPlantInfo.Admin.Controllers
         public JsonResult GetGenusListByFamilyId(int Id)
         {
             List<SelectItem> selectItemList = new List<SelectItem>();
-            List<GenusDto> dtoOrderList = GenusService.GetAllByFamilyID(Id);
+            List<GenusDto> dtoGenusList = GenusService.GetAllByFamilyID(Id);
             selectItemList.Add(new SelectItem { id = 0, text = "请选择", selected = true });
-            dtoOrderList.ForEach(x =>
+            dtoGenusList.ForEach(x =>
             {
                 selectItemList.Add(new SelectItem { id = x.GenusId, text = x.GenusName, selected = false });
             });

@@ -50,8 +50,8 @@ namespace GrassPlantInfo.Admin.Controllers
             if (eo == EnumOperation.edit || eo == EnumOperation.view)
             {
                 SoilOrderDto dto = new SoilOrderDto { SoilOrderID = FamilyID };
-                SoilOrderDto plant = SoilOrderService.GetByID(dto);
-                return View(plant);
+                SoilOrderDto soilOrder = SoilOrderService.GetByID(dto);
+                return View(soilOrder);
             }
             else
             {
@@ -117,15 +117,15 @@ namespace GrassPlantInfo.Admin.Controllers
                         }
                         break;
                     case EnumOperation.edit://编辑植被科目
-                        SoilOrderDto plant = SoilOrderService.GetByID(dto);
-                        if (plant != null)
+                        SoilOrderDto soilOrder = SoilOrderService.GetByID(dto);
+                        if (soilOrder != null)
                         {
-                            plant.SoilOrderID = dto.SoilOrderID;
-                            plant.SoilOrderCode = dto.SoilOrderCode;
-                            plant.SoilOrderName = dto.SoilOrderName;
-                            plant.Operator = this.User.UserID.ToString();
+                            soilOrder.SoilOrderID = dto.SoilOrderID;
+                            soilOrder.SoilOrderCode = dto.SoilOrderCode;
+                            soilOrder.SoilOrderName = dto.SoilOrderName;
+                            soilOrder.Operator = this.User.UserID.ToString();
                         }
-                        if (SoilOrderService.Update(plant))
+                        if (SoilOrderService.Update(soilOrder))
                         {
                             Result.Code = 1;
                             Result.Msg = "ok";
@@ -192,13 +192,13 @@ namespace GrassPlantInfo.Admin.Controllers
             if (eo == EnumOperation.edit || eo == EnumOperation.view)
             {
                 SoilGroupDto dto = new SoilGroupDto { SoilGroupID = SoilGroupID };
-                SoilGroupDto Generas = SoilGroupService.GetByID(dto);
-                if (Generas != null)
+                SoilGroupDto soilGroup = SoilGroupService.GetByID(dto);
+                if (soilGroup != null)
                 {
-                    SoilOrderDto genusDto = SoilOrderService.GetByID(new SoilOrderDto { SoilOrderID = Generas.SoilOrderID });
-                    Generas.SoilOrderName = genusDto.SoilOrderName;
+                    SoilOrderDto soilOrder = SoilOrderService.GetByID(new SoilOrderDto { SoilOrderID = soilGroup.SoilOrderID });
+                    soilGroup.SoilOrderName = soilOrder.SoilOrderName;
                 }
-                return View(Generas);
+                return View(soilGroup);
             }
             else
             {
@@ -264,15 +264,15 @@ namespace GrassPlantInfo.Admin.Controllers
                         }
                         break;
                     case EnumOperation.edit://编辑土类名
-                        SoilGroupDto plant = SoilGroupService.GetByID(dto);
-                        if (plant != null)
+                        SoilGroupDto soilGroup = SoilGroupService.GetByID(dto);
+                        if (soilGroup != null)
                         {
-                            plant.SoilGroupCode = dto.SoilGroupCode;
-                            plant.SoilGroupName = dto.SoilGroupName;
-                            plant.SoilOrderID = dto.SoilOrderID;
-                            plant.Operator = this.User.UserID.ToString();
+                            soilGroup.SoilGroupCode = dto.SoilGroupCode;
+                            soilGroup.SoilGroupName = dto.SoilGroupName;
+                            soilGroup.SoilOrderID = dto.SoilOrderID;
+                            soilGroup.Operator = this.User.UserID.ToString();
                         }
-                        if (SoilGroupService.Update(plant))
+                        if (SoilGroupService.Update(soilGroup))
                         {
                             Result.Code = 1;
                             Result.Msg = "ok";
@@ -330,8 +330,8 @@ namespace GrassPlantInfo.Admin.Controllers
             if (eo == EnumOperation.edit || eo == EnumOperation.view)
             {
                 SoilSubGroupDto dto = new SoilSubGroupDto { SoilSubGroupID = SoilSubGroupID };
-                SoilSubGroupDto plant = SoilSubGroupService.GetByID(dto);
-                return View(plant);
+                SoilSubGroupDto soilSubGroup = SoilSubGroupService.GetByID(dto);
+                return View(soilSubGroup);
             }
             else
             {
@@ -411,16 +411,16 @@ namespace GrassPlantInfo.Admin.Controllers
                         break;
 
                     case EnumOperation.edit://编辑植被
-                        SoilSubGroupDto plant = SoilSubGroupService.GetByID(dto);
-                        if (plant != null)
+                        SoilSubGroupDto soilSubGroup = SoilSubGroupService.GetByID(dto);
+                        if (soilSubGroup != null)
                         {
-                            plant.SoilGroupID = dto.SoilGroupID;
-                            plant.SoilSubGroupCode = dto.SoilSubGroupCode;
-                            plant.SoilSubGroupName = dto.SoilSubGroupName;
-                            plant.SoilCode = dto.SoilCode;
-                            plant.Operator = this.User.UserID.ToString();
+                            soilSubGroup.SoilGroupID = dto.SoilGroupID;
+                            soilSubGroup.SoilSubGroupCode = dto.SoilSubGroupCode;
+                            soilSubGroup.SoilSubGroupName = dto.SoilSubGroupName;
+                            soilSubGroup.SoilCode = dto.SoilCode;
+                            soilSubGroup.Operator = this.User.UserID.ToString();
                         }
-                        if (SoilSubGroupService.Update(plant))
+                        if (SoilSubGroupService.Update(soilSubGroup))
                         {
                             Result.Code = 1;
                             Result.Msg = "ok";
@@ -465,13 +465,13 @@ namespace GrassPlantInfo.Admin.Controllers
             get
             {
                 List<PlantFamilyDto> FDDlist = PlantFamilyService.GetAll();
-                List<SelectListItem> fiv = new List<SelectListItem>();
-                fiv.Add(new SelectListItem { Text = "请选择", Value = "0" });
+                List<SelectListItem> items = new List<SelectListItem>();
+                items.Add(new SelectListItem { Text = "请选择", Value = "0" });
                 foreach (var item in FDDlist)
                 {
-                    fiv.Add(new SelectListItem { Text = item.FamilyName, Value = item.FamilyID.ToString() });
+                    items.Add(new SelectListItem { Text = item.FamilyName, Value = item.FamilyID.ToString() });
                 }
-                return fiv;
+                return items;
             }
         }
         /// <summary>

@@ -139,8 +139,8 @@ namespace SeedStore.Common
                 #endregion//读取sheet工作薄的名称结束
                 System.Data.DataSet ds = new System.Data.DataSet();
                 string strExcel = string.Format("SELECT * FROM [{0}]",objSheetName);
-                OleDbDataAdapter OleDbDataAdapter = new OleDbDataAdapter(strExcel,objConn);
-                OleDbDataAdapter.Fill(ds, "建模数据");
+                OleDbDataAdapter adapter = new OleDbDataAdapter(strExcel,objConn);
+                adapter.Fill(ds, "建模数据");
                 dtSource = ds.Tables[0];
                 
             }

@@ -491,7 +491,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.Type = Convert.ToInt32(ids[1]);
                 if (ids[2] != "")
                 {
-                    model.CityName = Convert.ToString(ids[2]);
+                    model.CityName = ids[2];
                 }
                 model.CountyId = Id;
                 if (model.Id == 0)

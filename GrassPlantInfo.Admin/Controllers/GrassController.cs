@@ -35,7 +35,7 @@ namespace GrassPlantInfo.Admin.Controllers
                 tables = from.Skip((pageViewInfo.PageIndex - 1) * pageViewInfo.PageSize).Take(pageViewInfo.PageSize);
             }
 
-            return Json(new t<int, IEnumerable<T_GrassCountyStatistics>>(pageInfo.total, tables), JsonRequestBehavior.AllowGet);
+            return Json(new { total = pageInfo.total, rows = tables }, JsonRequestBehavior.AllowGet);
         }
         public ActionResult Details(int? id)
         {
@@ -130,7 +130,7 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    int result = 0; bool flag1 = false;
+                    int result = 0; bool updated = false;
                     if (newModel.StatisticsId == 0 || newModel.StatisticsId == null)
                     {
                         result = BLL.InsertAndGetKey(newModel);
@@ -157,7 +157,7 @@ namespace GrassPlantInfo.Admin.Controllers
                     }
                     else
                     {
-                        flag1 = BLL.Update(newModel);
+                        updated = BLL.Update(newModel);
                         if (newModel.grassdegenarea != null)
                         {
                             SaveDegradationList(newModel.grassdegenarea, Convert.ToInt32(newModel.StatisticsId));
@@ -174,7 +174,7 @@ namespace GrassPlantInfo.Admin.Controllers
                         {
                             SaveOverLoadList(newModel.grassoverloadcitylist, Convert.ToInt32(newModel.StatisticsId));
                         }
-                        if (flag1)
+                        if (updated)
                         {
                             return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "更新成功！" });
                         }
@@ -192,7 +192,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public bool SaveGrassTypeList(string typestring, int Id)
         {
-            bool flag = false;
+            bool saved = false;
             string[] stridrr = typestring.Split(';');
             foreach (string strid in stridrr)
             {
@@ -210,14 +210,14 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.CountyId = Id;
                 if (model.Id == 0)
                 {
-                    flag = new T_PrairieTypeBLL().Insert(model);
+                    saved = new T_PrairieTypeBLL().Insert(model);
                 }
                 else
                 {
-                    flag = new T_PrairieTypeBLL().Update(model);
+                    saved = new T_PrairieTypeBLL().Update(model);
                 }
             }
-            return flag;
+            return saved;
         }
         /// <summary>
         /// 草地类型获取
@@ -259,7 +259,6 @@ namespace GrassPlantInfo.Admin.Controllers
                     var model = BLL.LoadAllDataIntoModel(id.Value);
                     if (model != null)
                     {
-                        var t = model.T_PrairieTypeList;
                         return Json(model.T_PrairieTypeList);
                     }
                 }
@@ -275,10 +274,9 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_PrairieTypeBLL();
-                    bool flag = BLL.Delete(new T_PrairieType() { Id = Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_PrairieType() { Id = Id.Value }))
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -286,7 +284,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 保存退化类型数据
@@ -296,7 +294,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public bool SaveDegradationList(string degenstring, int Id)
         {
-            bool flag = false;
+            bool saved = false;
             string[] stridrr = degenstring.Split(';');
             foreach (string strid in stridrr)
             {
@@ -322,14 +320,14 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.CountyId = Id;
                 if (model.Id == 0)
                 {
-                    flag = new T_PrairieDegradationBLL().Insert(model);
+                    saved = new T_PrairieDegradationBLL().Insert(model);
                 }
                 else
                 {
-                    flag = new T_PrairieDegradationBLL().Update(model);
+                    saved = new T_PrairieDegradationBLL().Update(model);
                 }
             }
-            return flag;
+            return saved;
         }
         /// <summary>
         /// 草地退化类型  退化类型和面积联动
@@ -346,7 +344,6 @@ namespace GrassPlantInfo.Admin.Controllers
                     var model = BLL.LoadAllDataIntoModel(id.Value);
                     if (model != null)
                     {
-                        var t = model.T_PrairieDegradationList;
                         return Json(model.T_PrairieDegradationList);
                     }
                 }
@@ -382,10 +379,9 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_PrairieDegradationBLL();
-                    bool flag = BLL.Delete(new T_PrairieDegradation() { Id = Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_PrairieDegradation() { Id = Id.Value }))
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -393,7 +389,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 保存草地等级
@@ -403,7 +399,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public bool SaveGrassLevelList(string levelstring, int Id)
         {
-            bool flag = false;
+            bool saved = false;
             string[] stridrr = levelstring.Split(';');
             foreach (string strid in stridrr)
             {
@@ -421,14 +417,14 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.CountyId = Id;
                 if (model.Id == 0)
                 {
-                    flag = new T_QualityGradeBLL().Insert(model);
+                    saved = new T_QualityGradeBLL().Insert(model);
                 }
                 else
                 {
-                    flag = new T_QualityGradeBLL().Update(model);
+                    saved = new T_QualityGradeBLL().Update(model);
                 }
             }
-            return flag;
+            return saved;
         }
         /// <summary>
         /// 草地等级获取
@@ -462,10 +458,9 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_QualityGradeBLL();
-                    bool flag = BLL.Delete(new T_QualityGrade() { Id = Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_QualityGrade() { Id = Id.Value }))
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -473,7 +468,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 保存超载地区
@@ -483,7 +478,7 @@ namespace GrassPlantInfo.Admin.Controllers
         /// <returns></returns>
         public bool SaveOverLoadList(string OverLoadstring, int Id)
         {
-            bool flag = false;
+            bool saved = false;
             string[] stridrr = OverLoadstring.Split(';');
             foreach (string strid in stridrr)
             {
@@ -496,19 +491,19 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.Type = Convert.ToInt32(ids[1]);
                 if (ids[2] != "")
                 {
-                    model.CityName = Convert.ToString(ids[2]);
+                    model.CityName = ids[2];
                 }
                 model.CountyId = Id;
                 if (model.Id == 0)
                 {
-                    flag = new T_OverloadCityListBLL().Insert(model);
+                    saved = new T_OverloadCityListBLL().Insert(model);
                 }
                 else
                 {
-                    flag = new T_OverloadCityListBLL().Update(model);
+                    saved = new T_OverloadCityListBLL().Update(model);
                 }
             }
-            return flag;
+            return saved;
         }
         /// <summary>
         /// 草地超载地获取
@@ -525,7 +520,6 @@ namespace GrassPlantInfo.Admin.Controllers
                     var model = BLL.LoadAllDataIntoModel(id.Value);
                     if (model != null)
                     {
-                        var t = model.T_OverloadCityList;
                         return Json(model.T_OverloadCityList);
                     }
                 }
@@ -544,10 +538,9 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_OverloadCityListBLL();
-                    bool flag = BLL.Delete(new T_OverloadCityList() { Id = Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_OverloadCityList() { Id = Id.Value }))
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -555,7 +548,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 添加县信息
@@ -569,8 +562,7 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    int result = 0;
-                    result = BLL.InsertAndGetKey(newModel);
+                    int result = BLL.InsertAndGetKey(newModel);
                     if (result > 0)
                     {
                         return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "添加成功！" });
@@ -629,11 +621,9 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    bool flag = false;
                     editedmodel.TotalArea = editedmodel.StateOwnedArea.GetValueOrDefault() + editedmodel.CollectiveArea.GetValueOrDefault();
                     editedmodel.ContractArea = editedmodel.ContractStateArea.GetValueOrDefault() + editedmodel.ContractCollectiveArea.GetValueOrDefault() + editedmodel.ImmovableArea.GetValueOrDefault() + editedmodel.NaturalArea.GetValueOrDefault();
-                    flag = BLL.Update(editedmodel);
-                    if (flag)
+                    if (BLL.Update(editedmodel))
                     {
                         return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "更新成功！" });
                     }
@@ -664,10 +654,7 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    bool flag = false;
-
-                    flag = BLL.Delete(new T_GrassCountyStatistics() { StatisticsId = where.Id.Value });
-                    if (flag)
+                    if (BLL.Delete(new T_GrassCountyStatistics() { StatisticsId = where.Id.Value }))
                     {
                         return Json(new HttpResultModel() { Code = 0, Data = null, Msg = "删除成功！" });
                     }
@@ -761,10 +748,9 @@ namespace GrassPlantInfo.Admin.Controllers
             {
                 try
                 {
-                    bool flag = new T_PrairieDegradationBLL().Insert(model);
-                    if (flag)
+                    if (new T_PrairieDegradationBLL().Insert(model))
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -772,7 +758,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
 
         #endregion
@@ -791,10 +777,9 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_PrairieTypeBLL();
-                    bool flag = BLL.Insert(model);
-                    if (flag)
+                    if (BLL.Insert(model))
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -802,7 +787,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 编辑退化类型
@@ -830,10 +815,9 @@ namespace GrassPlantInfo.Admin.Controllers
                 model.Name = Name;
                 try
                 {
-                    bool flag = new T_PrairieDegradationBLL().Update(model);
-                    if (flag)
+                    if (new T_PrairieDegradationBLL().Update(model))
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -841,7 +825,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
         /// <summary>
         /// 编辑草地类型 大类功能已编辑
@@ -856,10 +840,9 @@ namespace GrassPlantInfo.Admin.Controllers
                 try
                 {
                     var BLL = new T_PrairieTypeBLL();
-                    bool flag = BLL.Update(model);
-                    if (flag)
+                    if (BLL.Update(model))
                     {
-                        return Json(new o<int>(0));
+                        return Json(new { Code = 0 });
                     }
                 }
                 catch
@@ -867,7 +850,7 @@ namespace GrassPlantInfo.Admin.Controllers
 
                 }
             }
-            return Json(new o<int>(1));
+            return Json(new { Code = 1 });
         }
 
         #endregion
@@ -884,10 +867,10 @@ namespace GrassPlantInfo.Admin.Controllers
             try
             {
                 var BLL = new T_DictionaryBLL();
-                List<TreeNode> re = BLL.LoadChilds(Id, enumID, mainId);
-                if (re != null)
+                List<TreeNode> nodes = BLL.LoadChilds(Id, enumID, mainId);
+                if (nodes != null)
                 {
-                    return Json(new t<int, List<TreeNode>>(re.Count, re));
+                    return Json(new { total = nodes.Count, rows = nodes });
                 }
             }
             catch { }

@@ -1,5 +1,4 @@
 using GrassPlantInfo.DAL.SQLString;
-using GrassPlantInfo.DAL.sqlString;
 using GrassPlantInfo.DataAccess;
 using GrassPlantInfo.Entity;
 using System;

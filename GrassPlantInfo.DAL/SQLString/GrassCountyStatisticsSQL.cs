@@ -1,11 +1,11 @@
 using System;
 
-namespace GrassPlantInfo.DAL.sqlString
+namespace GrassPlantInfo.DAL.SQLString
 {
     /// <summary>
     ///T_GrassCountyStatistics管理表， 县级单位草原情况统计
     /// </summary>
-    public sealed class GrassCountyStatisticsSQL : SQLString.BaseSQL
+    public sealed class GrassCountyStatisticsSQL : BaseSQL
     {
         public GrassCountyStatisticsSQL()
         {

@@ -5,6 +5,7 @@ using System.Text;
 using GrassPlantInfo.Contract.DTO.Admin;
 using GrassPlantInfo.Contract.DTO.Admin.Query;
 using GrassPlantInfo.Contract.DTO.Response;
+using GrassPlantInfo.Contract.Enum;
 using GrassPlantInfo.DataAccess;
 using GrassPlantInfo.Entity;
 using GrassPlantInfo.Model;
@@ -243,14 +244,14 @@ namespace GrassPlantInfo.DAL.Admin
 
             // Only type 1 images are removed, so images of other types on the same ObjID are kept.
             sqls.Add("delete from T_Image where  objid =@objId and Type=@ImgType");
-            dtoList.Add(new { objId = dto.PlantID, ImgType = 1 });
+            dtoList.Add(new { objId = dto.PlantID, ImgType = (int)EnumImgType.PlantModel });
             // ImgList must not be null here. An empty list still deletes the existing images,
             // leaving the plant with none.
             foreach (T_Image img in dto.ImgList)
             {
                 img.ObjID = dto.PlantID;
                 // Type is forced to 1 so these images are matched by the next Update's delete.
-                img.Type = 1;
+                img.Type = (int)EnumImgType.PlantModel;
                 sqls.Add(@"INSERT INTO [dbo].[T_Image]
                                         ([ObjID]
                                         ,[CreateTime]

@@ -24,8 +24,8 @@ namespace GrassPlantInfo.DAL.Admin
         public PageListResponseBase<SoilGroupDto> GetList(SoilGroupRequest query)
         {
             StringBuilder sb = new StringBuilder();
-            StringBuilder sbc = new StringBuilder();
-            PageListResponseBase<SoilGroupDto> ttc = new PageListResponseBase<SoilGroupDto>();
+            StringBuilder sbCount = new StringBuilder();
+            PageListResponseBase<SoilGroupDto> response = new PageListResponseBase<SoilGroupDto>();
             // Placeholder {2} is the table name; {0} and {1} are optional name and order filters.
             // SoilOrderID 0 or less applies no order filter.
             sb.AppendFormat(@" select * from
@@ -42,14 +42,14 @@ namespace GrassPlantInfo.DAL.Admin
 	                                              ) t
 	                                             where rid between (((@pageIndex-1)*@pageSize)+1) and (@pageIndex*@pageSize)", string.IsNullOrEmpty(query.SoilGroupName) ? "" : " and SoilGroupName like '%'+@SoilGroupName+'%'", query.SoilOrderID > 0 ? " and a.SoilOrderID=@SoilOrderID" : "", tableName);
             // Keep these filters identical to the page query so total and rows stay consistent.
-            sbc.AppendFormat(@" select count(1)  from [dbo].[{2}]  a
+            sbCount.AppendFormat(@" select count(1)  from [dbo].[{2}]  a
                                                     inner join [dbo].[T_SoilOrder] b on a.SoilOrderID=b.SoilOrderID  where 1=1  and a.IsDelete!=1 and b.IsDelete!=1 {0} {1}  ", string.IsNullOrEmpty(query.SoilGroupName) ? "" : " and SoilGroupName like '%'+@SoilGroupName+'%'", query.SoilOrderID > 0 ? " and a.SoilOrderID=@SoilOrderID" : "", tableName);
             using (DapperHelper dp = DBContext.GetDapper())
             {
-                ttc.rows = dp.Query<SoilGroupDto>(sb.ToString(), query).ToList();
-                ttc.total = dp.FirstOrDefault<int>(sbc.ToString(), query);
+                response.rows = dp.Query<SoilGroupDto>(sb.ToString(), query).ToList();
+                response.total = dp.FirstOrDefault<int>(sbCount.ToString(), query);
             }
-            return ttc;
+            return response;
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace GrassPlantInfo.DAL.Admin
         public SoilGroupDto GetByID(SoilGroupDto dto)
         {
             StringBuilder sb = new StringBuilder();
-            SoilGroupDto okg = new SoilGroupDto();
+            SoilGroupDto soilGroup = new SoilGroupDto();
             sb.AppendFormat(@"select  *
                                 from [dbo].[{0}] 
                                 where SoilGroupID = @SoilGroupID and IsDelete!=1", tableName);
@@ -106,9 +106,9 @@ namespace GrassPlantInfo.DAL.Admin
             {
                 // Returns the type default when no live row matches, replacing the fresh instance
                 // made above.
-                okg = dp.FirstOrDefault<SoilGroupDto>(sb.ToString(), new { SoilGroupID = dto.SoilGroupID });
+                soilGroup = dp.FirstOrDefault<SoilGroupDto>(sb.ToString(), new { SoilGroupID = dto.SoilGroupID });
             }
-            return okg;
+            return soilGroup;
         }
 
         /// <summary>

@@ -21,8 +21,8 @@ namespace GrassPlantInfo.DAL.Admin
         public PageListResponseBase<SoilSampleDto> GetList(SoilSampleRequest query)
         {
             StringBuilder sb = new StringBuilder();
-            StringBuilder sbc = new StringBuilder();
-            PageListResponseBase<SoilSampleDto> ttc = new PageListResponseBase<SoilSampleDto>();
+            StringBuilder sbCount = new StringBuilder();
+            PageListResponseBase<SoilSampleDto> response = new PageListResponseBase<SoilSampleDto>();
             // Rid numbers rows newest Id first; with pageIndex 3 and pageSize 20 the window is Rid
             // 21 to 40. Filter fragments are inserted only when the matching field is non-empty,
             // and values still travel as parameters.
@@ -35,17 +35,17 @@ namespace GrassPlantInfo.DAL.Admin
 	                                             where rid between (((@pageIndex-1)*@pageSize)+1) and (@pageIndex*@pageSize)", string.IsNullOrEmpty(query.SamplePlotName) ? "" : " and SamplePlotName like '%'+@SamplePlotName+'%'", string.IsNullOrEmpty(query.Year) ? "" : " and Year = @Year");
             // Must carry the same two filter fragments as the page query, or total will disagree
             // with the rows shown.
-            sbc.AppendFormat(@" select count(1)  from [dbo].[SoilSample] where 1=1    {0} {1} ", string.IsNullOrEmpty(query.SamplePlotName) ? "" : " and SamplePlotName like '%'+@SamplePlotName+'%'", string.IsNullOrEmpty(query.Year) ? "" : " and Year = @Year");
+            sbCount.AppendFormat(@" select count(1)  from [dbo].[SoilSample] where 1=1    {0} {1} ", string.IsNullOrEmpty(query.SamplePlotName) ? "" : " and SamplePlotName like '%'+@SamplePlotName+'%'", string.IsNullOrEmpty(query.Year) ? "" : " and Year = @Year");
            
             using (DapperHelper dp = DBContext.GetDapper())
             {
                 // The whole request object is the parameter source, so it must expose pageIndex,
                 // pageSize, SamplePlotName and Year under those names.
-                ttc.rows = dp.Query<SoilSampleDto>(sb.ToString(), query).ToList();
-                ttc.total = dp.FirstOrDefault<int>(sbc.ToString(), query);
+                response.rows = dp.Query<SoilSampleDto>(sb.ToString(), query).ToList();
+                response.total = dp.FirstOrDefault<int>(sbCount.ToString(), query);
             }
             
-            return ttc;
+            return response;
         }
         /// <summary>
         /// Inserts a shrub sample row from a SoilSampleDto; every property named in the values list
@@ -94,13 +94,13 @@ namespace GrassPlantInfo.DAL.Admin
                           ,@Altitude
                           ,@SamplePlotID
                           ,@Year)");
-            bool rows = false;
+            bool isOk = false;
             using (DapperHelper dp = DBContext.GetDapper())
             {
                   // Whatever Execute reports is passed straight back to the caller as the result.
-                  rows = dp.Execute(strSql.ToString(), data);
+                  isOk = dp.Execute(strSql.ToString(), data);
             }
-            return rows;
+            return isOk;
         }
 
         /// <summary>
@@ -131,12 +131,12 @@ namespace GrassPlantInfo.DAL.Admin
                           ,[Year]= @Year ");
             // With no row matching Id, nothing is updated.
             strSql.Append(" where Id = @Id ");
-            bool rows = false;
+            bool isOk = false;
             using (DapperHelper dp = DBContext.GetDapper())
             {
-                rows = dp.Execute(strSql.ToString(), data);
+                isOk = dp.Execute(strSql.ToString(), data);
             }
-            return rows;
+            return isOk;
         }
 
         /// <summary>
@@ -144,13 +144,13 @@ namespace GrassPlantInfo.DAL.Admin
         /// </summary>
         public SoilSampleDto GetBushSample(SoilSampleDto SoilSampleDto)
         {
-            StringBuilder sbbwsSQL = new StringBuilder();
-            sbbwsSQL.Append("select * from T_BushSample where id=@Id");
+            StringBuilder sb = new StringBuilder();
+            sb.Append("select * from T_BushSample where id=@Id");
 
             using (DapperHelper dp = DBContext.GetDapper())
             {
                 // Only Id is sent as a parameter, so other fields on the argument are ignored.
-                return dp.FirstOrDefault<SoilSampleDto>(sbbwsSQL.ToString(), new { Id = SoilSampleDto.Id });
+                return dp.FirstOrDefault<SoilSampleDto>(sb.ToString(), new { Id = SoilSampleDto.Id });
             }
         }
 
@@ -193,12 +193,12 @@ namespace GrassPlantInfo.DAL.Admin
             StringBuilder sb = new StringBuilder();
             // Parameter @ID is resolved from the dto's properties by name.
             sb.Append("delete  T_BushSample where  ID = @ID  ");
-            bool rows = false;
+            bool isOk = false;
             using (DapperHelper dp = DBContext.GetDapper())
             {
-                rows = dp.Execute(sb.ToString(), dto);
+                isOk = dp.Execute(sb.ToString(), dto);
             }
-            return rows;
+            return isOk;
         }
     }
 

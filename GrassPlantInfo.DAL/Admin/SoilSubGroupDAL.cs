@@ -21,8 +21,8 @@ namespace GrassPlantInfo.DAL.Admin
         public PageListResponseBase<SoilSubGroupDto> GetList(SoilSubGroupRequest query)
         {
             StringBuilder sb = new StringBuilder();
-            StringBuilder sbc = new StringBuilder();
-            PageListResponseBase<SoilSubGroupDto> ttc = new PageListResponseBase<SoilSubGroupDto>();
+            StringBuilder sbCount = new StringBuilder();
+            PageListResponseBase<SoilSubGroupDto> response = new PageListResponseBase<SoilSubGroupDto>();
             // Newest CreateTime first. Order and group filters apply only for IDs above zero, so 0
             // means no filter.
             sb.AppendFormat(@" select * from
@@ -35,16 +35,16 @@ namespace GrassPlantInfo.DAL.Admin
 	                                              ) t
 	                                             where rid between (((@pageIndex-1)*@pageSize)+1) and (@pageIndex*@pageSize)", string.IsNullOrEmpty(query.SoilSubGroupName) ? "" : " and c.SoilSubGroupName like '%'+@SoilSubGroupName+'%'", query.SoilOrderID > 0 ? " and a.SoilOrderID=@SoilOrderID" : "", query.SoilGroupID > 0 ? " and b.SoilGroupID=@SoilGroupID" : "");
             // Same joins and filters as the page query, so the count matches the filtered set.
-            sbc.AppendFormat(@" select count(1)  from  [dbo].[T_SoilOrder] a
+            sbCount.AppendFormat(@" select count(1)  from  [dbo].[T_SoilOrder] a
                                                     inner join  [dbo].[T_SoilGroup] b on a.SoilOrderID=b.SoilOrderID
                                                     inner join T_SoilSubGroup c on c.SoilGroupID = b.SoilGroupID
                                                     where 1=1  and a.IsDelete!=1 and b.IsDelete !=1 and c.IsDelete !=1 {0} {1} {2}", string.IsNullOrEmpty(query.SoilSubGroupName) ? "" : " and c.SoilSubGroupName like '%'+@SoilSubGroupName+'%'", query.SoilOrderID > 0 ? " and a.SoilOrderID=@SoilOrderID" : "", query.SoilGroupID > 0 ? " and b.SoilGroupID=@SoilGroupID" : "");
             using (DapperHelper dp = DBContext.GetDapper())
             {
-                ttc.rows = dp.Query<SoilSubGroupDto>(sb.ToString(), query).ToList();
-                ttc.total = dp.FirstOrDefault<int>(sbc.ToString(), query);
+                response.rows = dp.Query<SoilSubGroupDto>(sb.ToString(), query).ToList();
+                response.total = dp.FirstOrDefault<int>(sbCount.ToString(), query);
             }
-            return ttc;
+            return response;
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace GrassPlantInfo.DAL.Admin
         public SoilSubGroupDto GetByID(SoilSubGroupDto dto)
         {
             StringBuilder sb = new StringBuilder();
-            SoilSubGroupDto okg = new SoilSubGroupDto();
+            SoilSubGroupDto subGroup = new SoilSubGroupDto();
             sb.AppendFormat(@"select a.SoilOrderID,a.SoilOrderName,b.SoilGroupName,c.*
 from [dbo].[T_SoilOrder] a
 inner join  [dbo].[T_SoilGroup] b on a.SoilOrderID=b.SoilOrderID
@@ -87,9 +87,9 @@ where 1=1  and a.IsDelete!=1 and b.IsDelete !=1 and c.IsDelete !=1
                                 and c.SoilSubGroupID = @SoilSubGroupID ");
             using (DapperHelper dp = DBContext.GetDapper())
             {
-                okg = dp.FirstOrDefault<SoilSubGroupDto>(sb.ToString(), new { SoilSubGroupID = dto.SoilSubGroupID });
+                subGroup = dp.FirstOrDefault<SoilSubGroupDto>(sb.ToString(), new { SoilSubGroupID = dto.SoilSubGroupID });
             }
-            return okg;
+            return subGroup;
         }
 
         /// <summary>
@@ -98,14 +98,14 @@ where 1=1  and a.IsDelete!=1 and b.IsDelete !=1 and c.IsDelete !=1
         /// </summary>
         public bool Add(SoilSubGroupDto dto)
         {
-            int OK = 0;
-            bool rows = false;
+            int id = 0;
+            bool isOk = false;
 
             using (DapperHelper dp = DBContext.GetDapper())
             {
                 // @@identity gives the last identity made in the session, which can include ones
                 // made by triggers.
-                OK = dp.ExecuteScalar(@"INSERT INTO [dbo].[T_SoilSubGroup]
+                id = dp.ExecuteScalar(@"INSERT INTO [dbo].[T_SoilSubGroup]
                            ([SoilGroupID]
                            ,[SoilSubGroupCode]
                            ,[SoilSubGroupName]
@@ -126,10 +126,10 @@ where 1=1  and a.IsDelete!=1 and b.IsDelete !=1 and c.IsDelete !=1
                             ,@bak 
                            ,@Operator);SELECT @@identity", dto);
 
-                rows = (OK > 0 ? true : false);
+                isOk = (id > 0 ? true : false);
             }
 
-            return rows;
+            return isOk;
         }
 
         /// <summary>

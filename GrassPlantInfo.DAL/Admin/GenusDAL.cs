@@ -152,7 +152,7 @@ namespace GrassPlantInfo.DAL.Admin
         public bool Add(GenusDto dto)
         {
             var result = true;
-            string sbSQL = @"INSERT INTO [dbo].[Genus]
+            string sql = @"INSERT INTO [dbo].[Genus]
                            ([GenusName]        
                            ,[OrderId]
                            ,[FamilyId]
@@ -168,7 +168,7 @@ namespace GrassPlantInfo.DAL.Admin
                            ,@IsDelete)";
             using (var dapper = DBContext.GetDapper())
             {
-                result = dapper.Execute(sbSQL, dto);
+                result = dapper.Execute(sql, dto);
             }
 
             return result;
@@ -183,7 +183,7 @@ namespace GrassPlantInfo.DAL.Admin
             var result = true;
             // Overwrites CreateTime from the dto and leaves the order and family links unchanged;
             // soft-deleted rows are skipped.
-            string sbSQL = @"UPDATE [Genus]
+            string sql = @"UPDATE [Genus]
                            SET [GenusName] = @GenusName
                               ,[CreateTime] = @CreateTime
                               ,[UpdateTime] = @UpdateTime
@@ -191,7 +191,7 @@ namespace GrassPlantInfo.DAL.Admin
                          WHERE GenusID=@GenusID and IsDelete!=1";
             using (var dapper = DBContext.GetDapper())
             {
-                result = dapper.Execute(sbSQL, dto);
+                result = dapper.Execute(sql, dto);
             }
             return result;
         }
@@ -204,14 +204,14 @@ namespace GrassPlantInfo.DAL.Admin
         {
             var result = true;
             // No IsDelete filter, so the dto's IsDelete value can delete or restore a row.
-            string sbSQL = @"UPDATE [Genus]
+            string sql = @"UPDATE [Genus]
                            SET 
                               [UpdateTime] = @UpdateTime
                               ,[IsDelete] = @IsDelete
                          WHERE GenusID=@GenusID";
             using (var dapper = DBContext.GetDapper())
             {
-                result = dapper.Execute(sbSQL, dto);
+                result = dapper.Execute(sql, dto);
             }
             return result;
         }

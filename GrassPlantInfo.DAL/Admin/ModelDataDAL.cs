@@ -69,17 +69,17 @@ namespace GrassPlantInfo.DAL.Admin
         /// <returns></returns>
         public T_SamplePlot GetSingle(string Id)
         {
-            T_SamplePlot ko = new T_SamplePlot();
+            T_SamplePlot samplePlot = new T_SamplePlot();
             string sql = "select * from T_SamplePlot where SamplePlotID=@SamplePlotID";
 
             using (var ctx = DBContext.GetDapper())
             {
-                // The id is bound as a parameter. ko is null when no plot has this SamplePlotID,
+                // The id is bound as a parameter. samplePlot is null when no plot has this SamplePlotID,
                 // even though it starts out as a new instance.
-                ko = ctx.FirstOrDefault<T_SamplePlot>(sql, new { SamplePlotID = Id });
+                samplePlot = ctx.FirstOrDefault<T_SamplePlot>(sql, new { SamplePlotID = Id });
             }
 
-            return ko;
+            return samplePlot;
         }
 
         /// <summary>

@@ -133,7 +133,7 @@ namespace GrassPlantInfo.DAL.Admin
         public bool Add(OrderDto dto)
         {
             var result = true;
-            string sbSQL = @"INSERT INTO [dbo].[Order]
+            string sql = @"INSERT INTO [dbo].[Order]
                            ([OrderName]        
                            ,[CreateTime]
                            ,[UpdateTime]
@@ -145,7 +145,7 @@ namespace GrassPlantInfo.DAL.Admin
                            ,@IsDelete)";
             using (var dapper = DBContext.GetDapper())
             {
-                result = dapper.Execute(sbSQL, dto);
+                result = dapper.Execute(sql, dto);
             }
 
             return result;
@@ -160,7 +160,7 @@ namespace GrassPlantInfo.DAL.Admin
             var result = true;
             // CreateTime is overwritten from the dto as well, so callers must pass the original
             // value to keep it; rows already soft-deleted are not updated.
-            string sbSQL = @"UPDATE [Order]
+            string sql = @"UPDATE [Order]
                            SET [OrderName] = @OrderName
                               ,[CreateTime] = @CreateTime
                               ,[UpdateTime] = @UpdateTime
@@ -168,7 +168,7 @@ namespace GrassPlantInfo.DAL.Admin
                          WHERE OrderID=@OrderID and IsDelete!=1";
             using (var dapper = DBContext.GetDapper())
             {
-                result = dapper.Execute(sbSQL, dto);
+                result = dapper.Execute(sql, dto);
             }
             return result;
         }
@@ -182,14 +182,14 @@ namespace GrassPlantInfo.DAL.Admin
             var result = true;
             // No IsDelete filter here, so repeating the call, or passing 0 to restore, works on
             // any row.
-            string sbSQL = @"UPDATE [Order]
+            string sql = @"UPDATE [Order]
                            SET 
                               [UpdateTime] = @UpdateTime
                               ,[IsDelete] = @IsDelete
                          WHERE OrderID=@OrderID";
             using (var dapper = DBContext.GetDapper())
             {
-                result = dapper.Execute(sbSQL, dto);
+                result = dapper.Execute(sql, dto);
             }
             return result;
         }

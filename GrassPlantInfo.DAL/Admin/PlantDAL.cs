@@ -84,7 +84,7 @@ namespace GrassPlantInfo.DAL.Admin
             // deleted either. The caller can test for duplicates by checking whether the list is
             // non-empty.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new List<PlantDto>();
+            var result = new List<PlantDto>();
             //sql
             sbSql
                 .AppendFormat(@"select   [PlantID]
@@ -99,14 +99,14 @@ namespace GrassPlantInfo.DAL.Admin
             // their defaults.
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.Query<PlantDto>(sbSql.ToString(),
                         new
                         {
                             dto.PlantName
                         }).ToList();
             }
-            return temp;
+            return result;
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace GrassPlantInfo.DAL.Admin
             // Reads T_Plant alone, so a plant is still returned when its genus or family is
             // deleted.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new PlantDto();
+            var result = new PlantDto();
 
             //sql
             sbSql
@@ -131,13 +131,13 @@ namespace GrassPlantInfo.DAL.Admin
             // gives whatever FirstOrDefault yields for no match.
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.FirstOrDefault<PlantDto>(sbSql.ToString(), new
                     {
                         dto.PlantID
                     });
             }
-            return temp;
+            return result;
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace GrassPlantInfo.DAL.Admin
             // Exact family-name match among live families, usable as a duplicate check before Add
             // or Update.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new List<PlantFamilyDto>();
+            var result = new List<PlantFamilyDto>();
             //sql
             sbSql
                 .AppendFormat(@"select   [FamilyID]
@@ -77,14 +77,14 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.Query<PlantFamilyDto>(sbSql.ToString(),
                         new
                         {
                             dto.FamilyName
                         }).ToList();
             }
-            return temp;
+            return result;
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace GrassPlantInfo.DAL.Admin
         {
             // Unpaged list of all live families, suited to filling a selector.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new List<PlantFamilyDto>();
+            var result = new List<PlantFamilyDto>();
             //sql
             sbSql
                 .AppendFormat(@"select *
@@ -104,10 +104,10 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.Query<PlantFamilyDto>(sbSql.ToString(),null).ToList();
             }
-            return temp;
+            return result;
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace GrassPlantInfo.DAL.Admin
         {
             // No match gives whatever FirstOrDefault yields, not the instance created here.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new PlantFamilyDto();
+            var result = new PlantFamilyDto();
 
             //sql
             sbSql
@@ -129,13 +129,13 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.FirstOrDefault<PlantFamilyDto>(sbSql.ToString(), new
                     {
                         dto.FamilyID
                     });
             }
-            return temp;
+            return result;
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace GrassPlantInfo.DAL.Admin
             // Exact genus name match, excluding deleted genera and genera under a deleted family.
             // This suits a duplicate-name check.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new List<PlantGeneraDto>();
+            var result = new List<PlantGeneraDto>();
             //sql
             sbSql
                 .AppendFormat(@"select   [GeneraID]
@@ -82,14 +82,14 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.Query<PlantGeneraDto>(sbSql.ToString(),
                         new
                         {
                             dto.GeneraName
                         }).ToList();
             }
-            return temp;
+            return result;
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace GrassPlantInfo.DAL.Admin
             // Returns every live genus of one family, unpaged, with the family name. A deleted
             // family yields an empty list even if its genera are not flagged.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new List<PlantGeneraDto>();
+            var result = new List<PlantGeneraDto>();
             //sql
             sbSql
                 .AppendFormat(@"select a.*,b.FamilyName 
@@ -111,14 +111,14 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.Query<PlantGeneraDto>(sbSql.ToString(),
                         new
                         {
                             query.FamilyID
                         }).ToList();
             }
-            return temp;
+            return result;
         }
        
         /// <summary>
@@ -131,7 +131,7 @@ namespace GrassPlantInfo.DAL.Admin
             // Reads T_PlantGenera alone, so a genus under a deleted family is still found. No row
             // gives whatever FirstOrDefault yields for no match.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new PlantGeneraDto();
+            var result = new PlantGeneraDto();
 
             //sql
             sbSql
@@ -141,13 +141,13 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.FirstOrDefault<PlantGeneraDto>(sbSql.ToString(), new
                     {
                         dto.GeneraID
                     });
             }
-            return temp;
+            return result;
         }
 
         /// <summary>

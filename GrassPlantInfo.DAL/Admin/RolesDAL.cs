@@ -117,7 +117,7 @@ namespace GrassPlantInfo.DAL.Admin
         /// </summary>
         public bool Update(RolesDto dto)
         {
-            bool rowNumber;
+            bool isOk;
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update T_Roles set ");
             strSql.Append("RoleName=@RoleName,");
@@ -130,17 +130,17 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (DapperHelper dapper = DBContext.GetDapper())
             {
-                rowNumber = dapper.Execute(strSql.ToString(), dto);
+                isOk = dapper.Execute(strSql.ToString(), dto);
             }
 
-            return rowNumber;
+            return isOk;
         }
         /// <summary>
         /// 软删除
         /// </summary>
         public bool Delete(RolesDto dto)
         {
-            bool rowNumber;
+            bool isOk;
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update T_Roles set ");
             strSql.Append("UpdateTime=@UpdateTime,");
@@ -150,17 +150,17 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (DapperHelper dapper = DBContext.GetDapper())
             {
-                rowNumber = dapper.Execute(strSql.ToString(), dto);
+                isOk = dapper.Execute(strSql.ToString(), dto);
             }
 
-            return rowNumber;
+            return isOk;
         }
         /// <summary>
         /// 增加一条数据
         /// </summary>
         public bool Add(RolesDto dto)
         {
-            bool rowNumber;
+            bool isOk;
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into T_Roles(");
             strSql.Append("RoleName,CreateTime,UpdateTime,IsDelete,bak,Operator)");
@@ -169,17 +169,17 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (DapperHelper dapper = DBContext.GetDapper())
             {
-                rowNumber = dapper.Execute(strSql.ToString(), dto);
+                isOk = dapper.Execute(strSql.ToString(), dto);
             }
 
-            return rowNumber;
+            return isOk;
         }
         /// <summary>
         /// 绑定菜单
         /// </summary>
         public bool BindFunction(RolesDto dto)
         {
-            bool rowNumber;
+            bool isOk;
             List<string> sqllist = new List<string>();
             List<object> paramslist = new List<object>();
             sqllist.Add("delete from R_Roles_Function where RoleID= @RoleID");
@@ -199,10 +199,10 @@ namespace GrassPlantInfo.DAL.Admin
             using (DapperHelper dapper = DBContext.GetDapper())
             {
                 // All statements are passed to ExecuteSqlList together as one list.
-                rowNumber = dapper.ExecuteSqlList(sqllist, paramslist);
+                isOk = dapper.ExecuteSqlList(sqllist, paramslist);
             }
 
-            return rowNumber;
+            return isOk;
         }
 
         #endregion

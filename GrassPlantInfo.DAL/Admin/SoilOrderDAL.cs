@@ -24,7 +24,7 @@ namespace GrassPlantInfo.DAL.Admin
         {
 
             StringBuilder strSql = new StringBuilder();
-            StringBuilder strSqlWhere = new StringBuilder();
+            StringBuilder strSqlCount = new StringBuilder();
             PageListResponseBase<SoilOrderDto> response = new PageListResponseBase<SoilOrderDto>();
             // Rows are numbered newest first; a page keeps rid from (pageIndex-1)*pageSize+1 to
             // pageIndex*pageSize, e.g. pageIndex 3, pageSize 20 gives rows 41 to 60. The name
@@ -43,7 +43,7 @@ namespace GrassPlantInfo.DAL.Admin
 
             // The count must use the same filter as the page query, so that total matches the rows
             // being paged.
-            strSqlWhere.AppendFormat(@" select count(1)  from [dbo].[T_SoilOrder] where 1=1  and IsDelete!=1 {0}  "
+            strSqlCount.AppendFormat(@" select count(1)  from [dbo].[T_SoilOrder] where 1=1  and IsDelete!=1 {0}  "
                                                                 , string.IsNullOrEmpty(query.Name) ? "" : " and SoilOrderName like '%'+@Name+'%'");
 
             using (DapperHelper dapper = DBContext.GetDapper())
@@ -51,7 +51,7 @@ namespace GrassPlantInfo.DAL.Admin
                 // Dapper binds @pageIndex, @pageSize and @Name from the matching properties of the
                 // query object.
                 response.rows = dapper.Query<SoilOrderDto>(strSql.ToString(), query).ToList();
-                response.total = dapper.FirstOrDefault<int>(strSqlWhere.ToString(), query);
+                response.total = dapper.FirstOrDefault<int>(strSqlCount.ToString(), query);
             }
 
 
@@ -136,7 +136,7 @@ namespace GrassPlantInfo.DAL.Admin
         /// </summary>
         public bool Add(SoilOrderDto dto)
         {
-            bool rowNumber = true;
+            bool isOk = true;
 
             string sqlInsert = @"INSERT INTO [dbo].[T_SoilOrder]
                            ([SoilOrderCode]
@@ -157,10 +157,10 @@ namespace GrassPlantInfo.DAL.Admin
 
             using (DapperHelper dapper = DBContext.GetDapper())
             {
-                rowNumber = dapper.Execute(sqlInsert, dto);
+                isOk = dapper.Execute(sqlInsert, dto);
             }
 
-            return rowNumber;
+            return isOk;
         }
 
         #endregion
@@ -169,7 +169,7 @@ namespace GrassPlantInfo.DAL.Admin
 
         public bool Update(SoilOrderDto dto)
         {
-            bool rowNumber = true;
+            bool isOk = true;
             // This writes every column, CreateTime included, so the dto must carry the stored
             // values. Rows already soft-deleted are not matched.
             string sqlUpdate = @"UPDATE [T_SoilOrder]
@@ -183,10 +183,10 @@ namespace GrassPlantInfo.DAL.Admin
                          WHERE SoilOrderID=@SoilOrderID and IsDelete!=1";
             using (DapperHelper dapper = DBContext.GetDapper())
             {
-                rowNumber = dapper.Execute(sqlUpdate, dto);
+                isOk = dapper.Execute(sqlUpdate, dto);
             }
 
-            return rowNumber;
+            return isOk;
         }
         /// <summary>
         /// This is a soft delete: the row stays and only UpdateTime, IsDelete and Operator change.
@@ -195,7 +195,7 @@ namespace GrassPlantInfo.DAL.Admin
         /// </summary>
         public bool Del(SoilOrderDto dto)
         {
-            bool rowNumber = true;
+            bool isOk = true;
             string sqlUpdate = @"UPDATE [T_SoilOrder]
                            SET 
                               [UpdateTime] = @UpdateTime
@@ -204,10 +204,10 @@ namespace GrassPlantInfo.DAL.Admin
                          WHERE SoilOrderID=@SoilOrderID";
             using (DapperHelper dapper = DBContext.GetDapper())
             {
-                rowNumber = dapper.Execute(sqlUpdate, dto);
+                isOk = dapper.Execute(sqlUpdate, dto);
             }
 
-            return rowNumber;
+            return isOk;
 
         }
         #endregion

@@ -48,7 +48,7 @@ namespace GrassPlantInfo.DAL.GIS
         {
             StringBuilder strSqlq = new StringBuilder();
             StringBuilder str = new StringBuilder();
-            List<SandAreaSummationDto> SandificationAreatStatisticsByYearDtoList = new List<SandAreaSummationDto>();
+            List<SandAreaSummationDto> SandAreaSummationDtoList = new List<SandAreaSummationDto>();
             // One row per (year, IsRangeLand) pair, with rows of the same IsRangeLand kept
             // together and ordered by year inside each group.
             strSqlq.AppendFormat(
@@ -59,9 +59,9 @@ namespace GrassPlantInfo.DAL.GIS
                        string.IsNullOrEmpty(query.IsRangeLand) ? "" : " and IsRangeLand=@IsRangeLand");
             using (var db = DBContext.GetDapper())
             {
-                SandificationAreatStatisticsByYearDtoList = db.Query<SandAreaSummationDto>(strSqlq.ToString(), query).ToList();
+                SandAreaSummationDtoList = db.Query<SandAreaSummationDto>(strSqlq.ToString(), query).ToList();
             }
-            return SandificationAreatStatisticsByYearDtoList;
+            return SandAreaSummationDtoList;
         }
 
 

@@ -39,23 +39,23 @@ namespace GrassPlantInfo.DAL.GIS
                 XmlNodeList SandificationNodes = _XmlDoc.SelectNodes(projectTag);
                 foreach (XmlNode node in SandificationNodes)
                 {
-                    SandClassification list=new SandClassification();
+                    SandClassification classification=new SandClassification();
 
                     MapService svs = new MapService(node["ThemeLayer"]["ServiceUrl"].InnerText.Trim());
                     svs.LayerName = node["ThemeLayer"]["LayerName"].InnerText.Trim();
                     // LayerCnName is filled from LayerName, not from LayerNameCN.
                     svs.LayerCnName = node["ThemeLayer"]["LayerName"].InnerText.Trim();
-                    list.SandClassificationMap = svs;
+                    classification.SandClassificationMap = svs;
                     // A Year that is not an integer makes int.Parse throw, and the whole list
                     // comes back as null.
-                    list.Year = int.Parse(node["ThemeLayer"]["Year"].InnerText.Trim());
+                    classification.Year = int.Parse(node["ThemeLayer"]["Year"].InnerText.Trim());
 
                     MapService svsImage = new MapService(node["OriginTMImage"]["ServiceUrl"].InnerText.Trim());
                     svsImage.LayerName = node["OriginTMImage"]["LayerName"].InnerText.Trim();
                     svsImage.LayerCnName = node["OriginTMImage"]["LayerNameCN"].InnerText.Trim();
-                    list.SandOrignImage = svsImage;
+                    classification.SandOrignImage = svsImage;
 
-                    SandificationList.Add(list);
+                    SandificationList.Add(classification);
                 }
                 return SandificationList;
 

@@ -16,7 +16,7 @@ namespace GrassPlantInfo.DAL.Web
         {
             StringBuilder sb = new StringBuilder();
             StringBuilder count_sb = new StringBuilder();
-            PageListResponseBase<PlantInfo> configs = new PageListResponseBase<PlantInfo>();
+            PageListResponseBase<PlantInfo> plantList = new PageListResponseBase<PlantInfo>();
             #region 查询数据
             #region sql脚本拼接
 
@@ -50,13 +50,13 @@ namespace GrassPlantInfo.DAL.Web
             #endregion
             using (DataAccess.DapperHelper dapper = DataAccess.DBContext.GetDapper())
             {
-                configs.rows = dapper.Query<PlantInfo>(sb.ToString(), new { pageIndex = pageIndex, pageSize = pageSize, Name = Name }).ToList();
+                plantList.rows = dapper.Query<PlantInfo>(sb.ToString(), new { pageIndex = pageIndex, pageSize = pageSize, Name = Name }).ToList();
                 // total counts every match, not just this page.
-                configs.total = dapper.FirstOrDefault<int>(count_sb.ToString(), new { Name = Name });
+                plantList.total = dapper.FirstOrDefault<int>(count_sb.ToString(), new { Name = Name });
 
             }
             #endregion
-            return configs;
+            return plantList;
         }
 
 

@@ -16,7 +16,7 @@ namespace GrassPlantInfo.DAL
         /// Returns the images of one object and type that are not deleted; the result is an empty
         /// list, never null, when none match.
         /// </summary>
-        public List<T_Image> GetListByObjID(int ObjId, EnumImgType ei)
+        public List<T_Image> GetListByObjID(int ObjId, EnumImgType imgType)
         {
             StringBuilder strSqlq = new StringBuilder();
 
@@ -26,7 +26,7 @@ namespace GrassPlantInfo.DAL
             strSqlq.AppendFormat(@"select * from [T_Image] b  where b.IsDelete!=1 and b.Type=@ImgType and b.ObjID =@ObjID ");          
             using (var db = DBContext.GetDapper())
             {
-              var Imagefile = db.Query<T_Image>(strSqlq.ToString(), new { ObjID = ObjId,ImgType=(int)ei});
+              var Imagefile = db.Query<T_Image>(strSqlq.ToString(), new { ObjID = ObjId,ImgType=(int)imgType});
                 if (Imagefile != null && Imagefile.Count() > 0)
                 {
                     ImagefileList = Imagefile.ToList();

@@ -185,7 +185,7 @@ namespace GrassPlantInfo.DAL.Admin
             sqllist.Add("delete from R_Roles_Function where RoleID= @RoleID");
             paramslist.Add(new { @RoleID = dto.RoleID });
 
-            foreach (var f in dto.FunctionList)
+            foreach (var function in dto.FunctionList)
             {
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("insert into R_Roles_Function(");
@@ -194,7 +194,7 @@ namespace GrassPlantInfo.DAL.Admin
                 // Both timestamps come from the database clock, not from the dto.
                 strSql.Append("@RoleID,@FunctionID,getdate(),getdate(),@Operator)");
                 sqllist.Add(strSql.ToString());
-                paramslist.Add(new { @RoleID = dto.RoleID, @FunctionID = f.FunctionID, @Operator= dto.Operator });
+                paramslist.Add(new { @RoleID = dto.RoleID, @FunctionID = function.FunctionID, @Operator= dto.Operator });
             }
             using (DapperHelper dapper = DBContext.GetDapper())
             {

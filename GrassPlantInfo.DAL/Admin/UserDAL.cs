@@ -147,18 +147,18 @@ namespace GrassPlantInfo.DAL.Admin
                 UserID = dto.UserID,
             });
             sqlList.Add(@"delete R_User_Roles   where UserID=@UserID");
-            StringBuilder sql1 = new StringBuilder();
-            sql1.Append(@"insert into R_User_Roles(");
-            sql1.Append("UserID,RoleID,CreateTime,UpdateTime,IsDelete,bak,Operator)");
-            sql1.Append(" values (");
-            sql1.Append(@"@UserID,@RoleID,getdate(),getdate(),0,null,@Operator)");
+            StringBuilder userRoleSql = new StringBuilder();
+            userRoleSql.Append(@"insert into R_User_Roles(");
+            userRoleSql.Append("UserID,RoleID,CreateTime,UpdateTime,IsDelete,bak,Operator)");
+            userRoleSql.Append(" values (");
+            userRoleSql.Append(@"@UserID,@RoleID,getdate(),getdate(),0,null,@Operator)");
             dtoList.Add(new
             {
                 UserID = dto.UserID,
                 RoleID = dto.RoleID,
                 Operator = dto.Operator
             });
-            sqlList.Add(sql1.ToString());
+            sqlList.Add(userRoleSql.ToString());
             using (DapperHelper db = DBContext.GetDapper())
             {
                 result = db.ExecuteSqlList(sqlList, dtoList);
@@ -204,11 +204,11 @@ namespace GrassPlantInfo.DAL.Admin
             sql.Append(" values (");
             sql.Append("@UserName,@LoginName,@Password,@LoginTime,@Status,@CreateTime,@UpdateTime,@IsDelete,@bak,@Operator);SELECT @@identity");
             
-            StringBuilder sql1 = new StringBuilder();
-            sql1.Append(@"insert into R_User_Roles(");
-            sql1.Append("UserID,RoleID,CreateTime,UpdateTime,IsDelete,bak,Operator)");
-            sql1.Append(" values (");
-            sql1.Append(@"@UserID,@RoleID,getdate(),getdate(),0,null,@Operator)");
+            StringBuilder userRoleSql = new StringBuilder();
+            userRoleSql.Append(@"insert into R_User_Roles(");
+            userRoleSql.Append("UserID,RoleID,CreateTime,UpdateTime,IsDelete,bak,Operator)");
+            userRoleSql.Append(" values (");
+            userRoleSql.Append(@"@UserID,@RoleID,getdate(),getdate(),0,null,@Operator)");
 
             using (DapperHelper db = DBContext.GetDapper())
             {
@@ -218,7 +218,7 @@ namespace GrassPlantInfo.DAL.Admin
                 if (id > 0)
                 {
                     dto.UserID = id;
-                    result = db.Execute(sql1.ToString(), dto);
+                    result = db.Execute(userRoleSql.ToString(), dto);
                 }
                 if (id > 0 && result != false)
                 {
@@ -241,11 +241,11 @@ namespace GrassPlantInfo.DAL.Admin
         /// <returns></returns>
         public bool SaveControlId(int UserId,string controlIdStr)
         {
-            StringBuilder sql1 = new StringBuilder();
-            sql1.Append("update T_UserInfo set ControlId=@ControlId where UserID=@UserID");
+            StringBuilder sql = new StringBuilder();
+            sql.Append("update T_UserInfo set ControlId=@ControlId where UserID=@UserID");
             using (DapperHelper db = DBContext.GetDapper())
             {
-              return db.Execute(sql1.ToString(), new
+              return db.Execute(sql.ToString(), new
               {
                   ControlId = controlIdStr,
                   UserID = UserId

@@ -30,13 +30,13 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
                 using (var db = GetDapper)
                 {
                     var sql = GetSqlForModel.QueryOne;
-                    var m = Activator.CreateInstance<TEntity>();
+                    var entity = Activator.CreateInstance<TEntity>();
                     // The key is passed by building an empty entity and setting the property named
                     // KeyName, so that the query parameter can bind to it.
-                    var keyProperty = TypeDescriptor.GetProperties(m).Cast<PropertyDescriptor>()
+                    var keyProperty = TypeDescriptor.GetProperties(entity).Cast<PropertyDescriptor>()
                         .FirstOrDefault(p => p.Name == GetSqlForModel.KeyName);
-                    keyProperty.SetValue(m, id);
-                    return db.FirstOrDefault<TEntity>(sql, m);
+                    keyProperty.SetValue(entity, id);
+                    return db.FirstOrDefault<TEntity>(sql, entity);
                 }
             }
             catch
@@ -154,14 +154,14 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
                     return null;
                 // SQLPart1 must return three result sets in the order PrairieType, QualityGrade,
                 // OverloadCityList, to match Item1 to Item3.
-                var result = db.Query<T_PrairieType, T_QualityGrade, T_OverloadCityList>(
+                var childLists = db.Query<T_PrairieType, T_QualityGrade, T_OverloadCityList>(
                     sql1, new { Id = eKey });
-                var result2 = db.Query<T_PrairieDegradation>(sql2, new { Id = eKey });
+                var degradations = db.Query<T_PrairieDegradation>(sql2, new { Id = eKey });
 
-                gStatistics.T_PrairieTypeList = result.Item1.ToList();
-                gStatistics.T_QualityGradeList = result.Item2.ToList();
-                gStatistics.T_OverloadCityList = result.Item3.ToList();
-                gStatistics.T_PrairieDegradationList = result2.ToList();
+                gStatistics.T_PrairieTypeList = childLists.Item1.ToList();
+                gStatistics.T_QualityGradeList = childLists.Item2.ToList();
+                gStatistics.T_OverloadCityList = childLists.Item3.ToList();
+                gStatistics.T_PrairieDegradationList = degradations.ToList();
             }
 
             return gStatistics;

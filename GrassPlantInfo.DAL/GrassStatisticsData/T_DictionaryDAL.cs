@@ -24,11 +24,11 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
             List<T_Dictionary> tDictionaries = null;
             using (var db = GetDapper)
             {
-                var sql1 = @"SELECT [Id]
+                var sql = @"SELECT [Id]
                                 ,[Name]
                                 ,[IsLeafNode]
                             FROM [GrassPlantInfo].[dbo].[T_Dictionary] where [TypeId]=@TypeId AND [Pid]=@Pid";
-                tDictionaries = db.Query<T_Dictionary>(sql1, new { TypeId = eType, Pid = pid }).ToList();
+                tDictionaries = db.Query<T_Dictionary>(sql, new { TypeId = eType, Pid = pid }).ToList();
             }
 
             if (tDictionaries != null && tDictionaries.Count() > 0)
@@ -41,7 +41,7 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
                 }).ToList();
 
                 // Without a mainId (county) the leaf children stay closed, with no Area.
-                var ids = tDictionaries.Where(i => i.IsLeafNode == true).Select(i2 => i2.Id).ToArray();
+                var ids = tDictionaries.Where(i => i.IsLeafNode == true).Select(i => i.Id).ToArray();
                 if (ids.Length > 0 && mainId.HasValue)
                 {
                     var prairieTypeDAL = new T_PrairieTypeDAL();

@@ -20,10 +20,10 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
             {
                 using (var db = GetDapper)
                 {
-                    var sql1 = @"SELECT *
+                    var sql = @"SELECT *
                                   FROM [GrassPlantInfo].[dbo].[T_PrairieType] where [EnumId] in(" + string.Join(",", ids) + ") AND [CountyId]=@mId";
 
-                    var result = db.Query<T_PrairieType>(sql1, new { mId = mId });
+                    var result = db.Query<T_PrairieType>(sql, new { mId = mId });
                     return result.ToList();
                 }
             }

@@ -165,8 +165,7 @@ namespace GrassPlantInfo.DAL.Admin
             using (DapperHelper dp = DBContext.GetDapper())
             {
                 // The "as" cast yields null whenever Query's result is not a List.
-                var list = dp.Query<SoilSampleDto>(sb.ToString(), new { Id = Bush.Id }) as List<SoilSampleDto>;
-                return list;
+                return dp.Query<SoilSampleDto>(sb.ToString(), new { Id = Bush.Id }) as List<SoilSampleDto>;
             }
         }
         /// <summary>
@@ -179,8 +178,7 @@ namespace GrassPlantInfo.DAL.Admin
             using (DapperHelper dp = DBContext.GetDapper())
             {
                 // As above, the "as" cast returns null if the result is not a List.
-                var list = dp.Query<SoilSampleDto>(sb.ToString(), new { SamplePlotName = SamplePlotName }) as List<SoilSampleDto>;
-                return list;
+                return dp.Query<SoilSampleDto>(sb.ToString(), new { SamplePlotName = SamplePlotName }) as List<SoilSampleDto>;
             }
         }
 

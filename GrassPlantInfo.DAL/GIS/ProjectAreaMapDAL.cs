@@ -17,8 +17,7 @@ namespace GrassPlantInfo.DAL.GIS
 
         public ProjectAreaMapDAL(string xmlloc)
         {
-            XmlAccess xmlAccess = new XmlAccess(xmlloc);
-            this._XmlDoc = xmlAccess.Xmldoc;
+            _XmlDoc = new XmlAccess(xmlloc).Xmldoc;
         }
 
         public List<FeatureLayerSvs> GetProjectAreaList(string projectTag)

@@ -17,11 +17,10 @@ namespace GrassPlantInfo.DAL.GIS
             this.XmlLocation = xmlloc;
             try
             {
-                string loc = this.XmlLocation;
                 Xmldoc = new XmlDocument();
                 // With no resolver, external DTDs and entities are not fetched while loading.
                 Xmldoc.XmlResolver = null;
-                Xmldoc.Load(loc);
+                Xmldoc.Load(XmlLocation);
             }
             catch (Exception e)
             {

@@ -23,8 +23,7 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
                     var sql = @"SELECT *
                                   FROM [GrassPlantInfo].[dbo].[T_PrairieType] where [EnumId] in(" + string.Join(",", ids) + ") AND [CountyId]=@mId";
 
-                    var result = db.Query<T_PrairieType>(sql, new { mId = mId });
-                    return result.ToList();
+                    return db.Query<T_PrairieType>(sql, new { mId = mId }).ToList();
                 }
             }
 

@@ -17,7 +17,6 @@ namespace GrassPlantInfo.DAL.Admin
         {
             List<FunctionDto> model = new List<FunctionDto>();
             StringBuilder builder = new StringBuilder();
-            StringBuilder builderCount = new StringBuilder();
             // nolock reads may return uncommitted rows. select * returns columns from all three
             // tables, and Dapper maps them by name onto FunctionDto.
             builder.AppendFormat(@" select  * from T_Function a with(nolock) 
@@ -35,7 +34,6 @@ namespace GrassPlantInfo.DAL.Admin
         {
             List<FunctionDto> model = new List<FunctionDto>();
             StringBuilder builder = new StringBuilder();
-            StringBuilder builderCount = new StringBuilder();
             builder.AppendFormat(@"   select  * from T_Function a with(nolock)  
 	                            where a.isdelete !=1 ");
             using (DapperHelper dapper = DBContext.GetDapper())
@@ -48,7 +46,6 @@ namespace GrassPlantInfo.DAL.Admin
         {
             FunctionDto model = new FunctionDto();
             StringBuilder builder = new StringBuilder();
-            StringBuilder builderCount = new StringBuilder();
             builder.AppendFormat(@"   select  * from T_Function a with(nolock)  
 	                            where a.isdelete !=1 and FunctionID =@FunctionID ");
             using (DapperHelper dapper = DBContext.GetDapper())
@@ -64,7 +61,6 @@ namespace GrassPlantInfo.DAL.Admin
         {
             FunctionDto model = new FunctionDto();
             StringBuilder builder = new StringBuilder();
-            StringBuilder builderCount = new StringBuilder();
             builder.AppendFormat(@"   select  * from T_Function a with(nolock)  
 	                            where a.isdelete !=1 and ControllersName =@ControllersName and ActionName =@ActionName ");
             using (DapperHelper dapper = DBContext.GetDapper())
@@ -84,7 +80,6 @@ namespace GrassPlantInfo.DAL.Admin
         public int GetChildCount(int ParentID)
         {
             StringBuilder builder = new StringBuilder();
-            StringBuilder builderCount = new StringBuilder();
             builder.AppendFormat(@"   select  count(1) from T_Function a with(nolock)  
 	                            where a.isdelete !=1 and ParentID =@ParentID ");
             using (DapperHelper dapper = DBContext.GetDapper())
@@ -215,7 +210,6 @@ namespace GrassPlantInfo.DAL.Admin
         public List<FunctionDto> GetList()
         {
             StringBuilder builder = new StringBuilder();
-            StringBuilder builderCount = new StringBuilder();
             // Ordering by MemCode places each parent directly before its children when codes share
             // prefixes. Operator is replaced by the user's name, or null if there is no matching
             // user.
@@ -254,7 +248,6 @@ namespace GrassPlantInfo.DAL.Admin
         {
             List<FunctionDto> model = new List<FunctionDto>();
             StringBuilder builder = new StringBuilder();
-            StringBuilder builderCount = new StringBuilder();
             builder.AppendFormat(@"   SELECT  [FunctionID]
                                   ,[FunctionName]
                               FROM [dbo].[T_Function]

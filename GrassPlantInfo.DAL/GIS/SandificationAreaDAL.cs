@@ -21,7 +21,6 @@ namespace GrassPlantInfo.DAL.GIS
         public List<SandificationAreaDto> GetList(SandificationAreaRequest query)
         {
             StringBuilder strSqlq = new StringBuilder();
-            StringBuilder str = new StringBuilder();
             List<SandificationAreaDto> SandificationAreaDtos = new List<SandificationAreaDto>();
             // Each filter is appended only when its value is non-empty, so an empty Year or
             // IsRangeLand returns every row for that column; "where 1=1" lets every optional
@@ -47,7 +46,6 @@ namespace GrassPlantInfo.DAL.GIS
         public List<SandAreaSummationDto> GetSummationList(SandificationAreaRequest query)
         {
             StringBuilder strSqlq = new StringBuilder();
-            StringBuilder str = new StringBuilder();
             List<SandAreaSummationDto> SandAreaSummationDtoList = new List<SandAreaSummationDto>();
             // One row per (year, IsRangeLand) pair, with rows of the same IsRangeLand kept
             // together and ordered by year inside each group.
@@ -73,7 +71,6 @@ namespace GrassPlantInfo.DAL.GIS
         public List<SandificationAreatStatisticsByYearDto> GetSatisticsList(SandificationAreaRequest query)
         {
             StringBuilder strSqlq = new StringBuilder();
-            StringBuilder str = new StringBuilder();
             List<SandificationAreatStatisticsByYearDto> SandificationAreatStatisticsByYearDtoList = new List<SandificationAreatStatisticsByYearDto>();
             // Turns the ClassifyType rows of a year and IsRangeLand into columns. MAX works as a pick
             // because CASE gives 0 for every other type, so each type is assumed to have at most one

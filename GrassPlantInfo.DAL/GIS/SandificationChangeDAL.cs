@@ -19,7 +19,6 @@ namespace GrassPlantInfo.DAL.GIS
         public List<SandificationChangeDto> GetList(SandificationChangeRequest query)
         {
             StringBuilder strSqlq = new StringBuilder();
-            StringBuilder str = new StringBuilder();
             List<SandificationChangeDto> SandificationChangeDtos = new List<SandificationChangeDto>();
             // The clauses are added only for non-empty values, so Dapper binds only the parameters
             // that the SQL names.

@@ -15,7 +15,6 @@ namespace GrassPlantInfo.DAL.GIS
         public List<SoilTypeDto> GetAreaList(SoilTypeAreaRequest query)
         {
             StringBuilder strSqlq = new StringBuilder();
-            StringBuilder str = new StringBuilder();
             List<SoilTypeDto> SoilTypes = new List<SoilTypeDto>();
             // An empty Year returns the soil types of every year.
             strSqlq.AppendFormat(@"select * from [dbo].[T_GIS_SoilType] where 1=1 {0} ", string.IsNullOrEmpty(query.Year) ? "" : " and [Year]=@Year");

@@ -18,7 +18,6 @@ namespace GrassPlantInfo.DAL.Web
         public List<BaseInfoDto> GetBaseInfoWithImgByType(EnumBaseInfo baseInfoType)
         {
             StringBuilder sql = new StringBuilder();
-            StringBuilder sqlForCount = new StringBuilder();
             List<BaseInfoDto> list = new List<BaseInfoDto>();
             sql.AppendFormat(@"select a.*,b.ImgPath, b.ImgName from T_BaseInfo a inner join T_Image b on a.BaseId = b.ObjId  where a.Type = @Type and b.Type=@Type ");
             using (DapperHelper db = DBContext.GetDapper())
@@ -40,7 +39,6 @@ namespace GrassPlantInfo.DAL.Web
         public BaseInfoDto GetSingleWithImgByID(EnumBaseInfo baseInfoType,int ID)
         {
             StringBuilder sql = new StringBuilder();
-            StringBuilder sqlForCount = new StringBuilder();
             BaseInfoDto model = new BaseInfoDto();
             sql.AppendFormat(@"select a.*,b.ImgPath, b.ImgName from T_BaseInfo a inner join T_Image b on a.BaseId = b.ObjId  where a.Type = @Type and b.Type=@Type"+
                              @"  and a.BaseId=@Id");

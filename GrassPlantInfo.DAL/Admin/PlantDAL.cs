@@ -5,6 +5,7 @@ using System.Text;
 using GrassPlantInfo.Contract.DTO.Admin;
 using GrassPlantInfo.Contract.DTO.Admin.Query;
 using GrassPlantInfo.Contract.DTO.Response;
+using GrassPlantInfo.Contract.Enum;
 using GrassPlantInfo.DataAccess;
 using GrassPlantInfo.Entity;
 using GrassPlantInfo.Model;
@@ -83,7 +84,7 @@ namespace GrassPlantInfo.DAL.Admin
             // deleted either. The caller can test for duplicates by checking whether the list is
             // non-empty.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new List<PlantDto>();
+            var result = new List<PlantDto>();
             //sql
             sbSql
                 .AppendFormat(@"select   [PlantID]
@@ -98,14 +99,14 @@ namespace GrassPlantInfo.DAL.Admin
             // their defaults.
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.Query<PlantDto>(sbSql.ToString(),
                         new
                         {
                             dto.PlantName
                         }).ToList();
             }
-            return temp;
+            return result;
         }
 
         /// <summary>
@@ -118,7 +119,7 @@ namespace GrassPlantInfo.DAL.Admin
             // Reads T_Plant alone, so a plant is still returned when its genus or family is
             // deleted.
             StringBuilder sbSql = new StringBuilder();
-            var temp = new PlantDto();
+            var result = new PlantDto();
 
             //sql
             sbSql
@@ -130,13 +131,13 @@ namespace GrassPlantInfo.DAL.Admin
             // gives whatever FirstOrDefault yields for no match.
             using (var dapper = DBContext.GetDapper())
             {
-                temp =
+                result =
                     dapper.FirstOrDefault<PlantDto>(sbSql.ToString(), new
                     {
                         dto.PlantID
                     });
             }
-            return temp;
+            return result;
         }
 
         /// <summary>
@@ -243,14 +244,14 @@ namespace GrassPlantInfo.DAL.Admin
 
             // Only type 1 images are removed, so images of other types on the same ObjID are kept.
             sqls.Add("delete from T_Image where  objid =@objId and Type=@ImgType");
-            dtoList.Add(new { objId = dto.PlantID, ImgType = 1 });
+            dtoList.Add(new { objId = dto.PlantID, ImgType = (int)EnumImgType.PlantModel });
             // ImgList must not be null here. An empty list still deletes the existing images,
             // leaving the plant with none.
             foreach (T_Image img in dto.ImgList)
             {
                 img.ObjID = dto.PlantID;
                 // Type is forced to 1 so these images are matched by the next Update's delete.
-                img.Type = 1;
+                img.Type = (int)EnumImgType.PlantModel;
                 sqls.Add(@"INSERT INTO [dbo].[T_Image]
                                         ([ObjID]
                                         ,[CreateTime]

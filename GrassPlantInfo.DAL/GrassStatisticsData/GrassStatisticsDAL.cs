@@ -75,7 +75,7 @@ namespace GrassPlantInfo.DAL.GrassStatisticsData
             return false;
         }
 
-        public virtual int InsertEntity1(TEntity model)
+        public virtual int InsertEntityAndGetKey(TEntity model)
         {
             int iResult = 0;
             try

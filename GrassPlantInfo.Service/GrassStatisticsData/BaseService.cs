@@ -75,7 +75,7 @@ namespace GrassPlantInfo.Service.GrassStatisticsData
         public virtual int InsertAndGetKey(TEntity model)
         {
             // Per its contract, this returns the new key, or 0 on failure or when there is no key.
-            return ModelDAL.InsertEntity1(model);
+            return ModelDAL.InsertEntityAndGetKey(model);
         }
         /// <summary>
         /// 修改实体
